@@ -1,0 +1,3 @@
+namespace CalmeVik.GBMMS.StatisticalReport.Medicine
+{
+}

@@ -1,0 +1,13 @@
+using System.Windows.Forms;
+
+namespace CalmeVik.GBMMS.Windows.CheckStorage
+{
+    /// <summary>
+    /// 盘点
+    /// </summary>
+    public class CheckStorageFrm : Form
+    {
+        public delegate void CompleteHandler(int present);
+        public event CompleteHandler Completed;
+    }
+}

@@ -1,0 +1,11 @@
+using System.Windows.Forms;
+
+namespace CalmeVik.GBMMS.Windows.Login
+{
+    public class EditPasswordFrm : Form
+    {
+        public EditPasswordFrm(int userID)
+        {
+        }
+    }
+}

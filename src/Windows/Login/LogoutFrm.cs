@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace CalmeVik.GBMMS.Windows.Login
+{
+    public class LogoutFrm : Form
+    {
+    }
+}

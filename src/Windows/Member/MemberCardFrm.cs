@@ -1,0 +1,13 @@
+using System.Windows.Forms;
+
+namespace CalmeVik.GBMMS.Windows.Member
+{
+    /// <summary>
+    /// 会员管理
+    /// </summary>
+    public class MemberCardFrm : Form
+    {
+        public delegate void CompleteHandler(int present);
+        public event CompleteHandler Completed;
+    }
+}

@@ -1,0 +1,13 @@
+using System.Windows.Forms;
+
+namespace CalmeVik.GBMMS.Windows.StorageManage
+{
+    /// <summary>
+    /// 药品管理
+    /// </summary>
+    public class StorageManageFrm : Form
+    {
+        public delegate void CompleteHandler(int present);
+        public event CompleteHandler Completed;
+    }
+}

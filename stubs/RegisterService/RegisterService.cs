@@ -1,0 +1,6 @@
+namespace CalmeVik.RegisterService
+{
+    public static class RegisterService
+    {
+    }
+}

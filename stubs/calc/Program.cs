@@ -1,0 +1,7 @@
+namespace CalmeVik.Calc
+{
+    static class Program
+    {
+        static void Main() { }
+    }
+}

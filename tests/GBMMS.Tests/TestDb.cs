@@ -1,0 +1,35 @@
+using System;
+using System.IO;
+using Mono.Data.Sqlite;
+using CalmeVik.GBMMS.Common;
+
+namespace CalmeVik.GBMMS.Tests
+{
+    /// <summary>
+    /// A fresh data file made from the shipped script, which the program then uses.
+    /// </summary>
+    public static class TestDb
+    {
+        public static string Create()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "gbmms-" + Guid.NewGuid().ToString("N") + ".mdb");
+            string script = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "GBMMS_Data.sql"));
+            using (SqliteConnection conn = new SqliteConnection("Data Source=" + file + ";Version=3"))
+            {
+                conn.Open();
+                new SqliteCommand(script, conn).ExecuteNonQuery();
+            }
+            SettingsXml.DataPath = file;
+            return file;
+        }
+
+        public static void Run(string sql)
+        {
+            using (SqliteConnection conn = new SqliteConnection("Data Source=" + SettingsXml.DataPath + ";Version=3"))
+            {
+                conn.Open();
+                new SqliteCommand(sql, conn).ExecuteNonQuery();
+            }
+        }
+    }
+}
