@@ -7,14 +7,20 @@ namespace CalmeVik.GBMMS.Facade
     /// </summary>
     public class UserFCD
     {
+        /// <summary>
+        /// 角色的权限大类, 列 RootCode
+        /// </summary>
         public DataTable GetRolePermissionRootCode(int roleID)
         {
-            return new DataTable();
+            return DataAccess.GetTable("SELECT rp.Code AS RootCode FROM RolePermission rp JOIN Permission p ON p.Code = rp.Code WHERE rp.RoleID = @p0 AND p.IsRoot = 1 ORDER BY rp.Code", roleID);
         }
 
+        /// <summary>
+        /// 角色中以 pattern 开头(pattern 可含通配符)的权限, 列 Code
+        /// </summary>
         public DataTable GetRolePermissionSubCode(int roleID, string pattern)
         {
-            return new DataTable();
+            return DataAccess.GetTable("SELECT Code FROM RolePermission WHERE RoleID = @p0 AND Code LIKE @p1 || '%' ORDER BY Code", roleID, pattern);
         }
 
         public bool IsOfficialCustomer()
