@@ -550,13 +550,13 @@ namespace CalmeVik.GBMMS {
 
             // Separator 7 is shown only when both stock groups around it have an enabled item, so
             // an empty group leaves no stray line.
-            toolStripMenuItem7.Visible = (mnuSell.Enabled | mnuOutStorage.Enabled) & (mnuOutStorage.Enabled | mnuInStorage.Enabled | mnuPlan.Enabled);
+            toolStripMenuItem7.Visible = (mnuSell.Enabled | mnuOutStorage.Enabled) & (mnuCheckStorage.Enabled | mnuInStorage.Enabled | mnuPlan.Enabled);
 
             // The system-management separators likewise follow the enabled state of the toolbar
             // and menu items, which the SysManage branch sets in pairs.
-            toolStripMenuItem4.Visible = (mnuInit.Enabled | mnuOptimize.Enabled) & tmnuAdjust.Enabled;
-            toolStripMenuItem10.Visible = tmnuAdjust.Enabled & (tmnuBackUp.Enabled | tmnuRestore.Enabled);
-            toolStripMenuItem4.Visible = (mnuInit.Enabled | mnuOptimize.Enabled) & (tmnuBackUp.Enabled | tmnuRestore.Enabled);
+            toolStripMenuItem10.Visible = (mnuInit.Enabled | mnuOptimize.Enabled) & tmnuAdjust.Enabled;
+            toolStripMenuItem4.Visible = tmnuAdjust.Enabled & (tmnuBackUp.Enabled | tmnuRestore.Enabled);
+            toolStripMenuItem4.Available |= (mnuInit.Enabled | mnuOptimize.Enabled) & (tmnuBackUp.Enabled | tmnuRestore.Enabled);
 
 
             //在线更新

@@ -1575,9 +1575,8 @@ namespace CalmeVik.GBMMS
                         InitXUnSellMdcGrid();
                         // In the XDetail view, selectTab picks the opening page: 1 out of stock, 2
                         // unbooked receipts, 3 no price, 4 no minimum stock, 5 near expiry, 6
-                        // expired. Any other value, including 0 and 7, opens the
-                        // withdrawn-from-sale page. No value opens the slow-seller page; the user
-                        // reaches it by clicking its tab.
+                        // expired, 8 slow-selling. Any other value, including 0 and 7, opens the
+                        // withdrawn-from-sale page.
                         switch (selectTab)
                         {
                             case 1:
@@ -1597,6 +1596,9 @@ namespace CalmeVik.GBMMS
                                 break;
                             case 6:
                                 tbcMdc.SelectedTab = tbpXEffected;
+                                break;
+                            case 8:
+                                tbcMdc.SelectedTab = tbpXUnSell;
                                 break;
                             default:
                                 tbcMdc.SelectedTab = tbpXStop;
