@@ -218,7 +218,7 @@ namespace CalmeVik.GBMMS
             }
             //档案文件
             string maxFile = path + VERIFI_FILE;
-            if (!File.Exists(regUserFile))
+            if (!File.Exists(maxFile))
             {
                 //为期45天
                 MakeFile.ArchivesID = "";

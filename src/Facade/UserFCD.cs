@@ -23,9 +23,12 @@ namespace CalmeVik.GBMMS.Facade
             return DataAccess.GetTable("SELECT Code FROM RolePermission WHERE RoleID = @p0 AND Code LIKE @p1 || '%' ORDER BY Code", roleID, pattern);
         }
 
+        /// <summary>
+        /// 已注册, 或试用期未过(剩余天数不为负)
+        /// </summary>
         public bool IsOfficialCustomer()
         {
-            return true;
+            return Common.DataBaseInfo.IsRegister || Common.DataBaseInfo.EffectiveUse >= 0;
         }
     }
 }
