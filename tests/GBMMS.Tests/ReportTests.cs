@@ -73,7 +73,9 @@ namespace CalmeVik.GBMMS.Tests
                 "(1, '阿莫西林胶囊', '0.25g*24', '盒', '华北制药'), (2, '复方阿司匹林片', '100片', '瓶', '新华制药'), (3, '布洛芬缓释胶囊', '0.3g*20', '盒', '中美史克');" +
                 "INSERT INTO MedicineBatch (MedicineID, Count) VALUES (1, 10), (1, 5), (3, 7);" +
                 "INSERT INTO MedicineChs (ID, Name) VALUES (1, '阿胶');");
-            RegisterInfo.Drugstore = "康民药店";
+            string info = Path.GetTempFileName();
+            File.WriteAllText(info, "Drugstore:康民药店\n");
+            RegisterInfo.Read(info);
             UserLogin.RoleID = 0;
             List<int> progress = new List<int>();
             using (StatisticalReportFrm frm = new StatisticalReportFrm())
