@@ -1,4 +1,6 @@
+using System;
 using System.Data;
+using CalmeVik.GBMMS.Model;
 
 namespace CalmeVik.GBMMS.Facade
 {
@@ -21,6 +23,31 @@ namespace CalmeVik.GBMMS.Facade
         public DataTable GetRolePermissionSubCode(int roleID, string pattern)
         {
             return DataAccess.GetTable("SELECT Code FROM RolePermission WHERE RoleID = @p0 AND Code LIKE @p1 || '%' ORDER BY Code", roleID, pattern);
+        }
+
+        /// <summary>
+        /// 按用户名和密码登录, 成功则记入 UserLogin
+        /// </summary>
+        public bool Login(string name, string password)
+        {
+            DataTable user = DataAccess.GetTable("SELECT u.ID, u.Name, u.RoleID, r.Name AS RoleName FROM Users u JOIN Role r ON r.ID = u.RoleID WHERE u.Name = @p0 AND u.Password = @p1", name, password);
+            if (user.Rows.Count == 0)
+            {
+                return false;
+            }
+            UserLogin.UserID = Convert.ToInt32(user.Rows[0]["ID"]);
+            UserLogin.UserName = user.Rows[0]["Name"].ToString();
+            UserLogin.RoleID = Convert.ToInt32(user.Rows[0]["RoleID"]);
+            UserLogin.RoleName = user.Rows[0]["RoleName"].ToString();
+            return true;
+        }
+
+        /// <summary>
+        /// 原密码正确时改为新密码
+        /// </summary>
+        public bool UpdatePassword(int userID, string oldPassword, string newPassword)
+        {
+            return DataAccess.Execute("UPDATE Users SET Password = @p2 WHERE ID = @p0 AND Password = @p1", userID, oldPassword, newPassword) == 1;
         }
 
         public bool IsOfficialCustomer()
