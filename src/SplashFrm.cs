@@ -61,6 +61,8 @@ namespace CalmeVik.GBMMS
                                 this.lblMsg.Text = "正在整理数据库。。。";
                                 AccessDataBase adb1 = new AccessDataBase();
                                 adb1.Compact(parts[1], this);
+                                lblMsg.Visible = false;
+                                Login();
                                 break;
                             }
                     }

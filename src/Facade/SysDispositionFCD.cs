@@ -45,6 +45,32 @@ namespace CalmeVik.GBMMS.Facade
             get { return int.Parse(GetValue("UnSelledDay")); }
         }
 
+        /// <summary>
+        /// 自动备份
+        /// </summary>
+        public static bool AutoBackUp
+        {
+            get { return GetValue("AutoBackUp") == "1"; }
+        }
+
+        /// <summary>
+        /// 自动备份目录
+        /// </summary>
+        public static string BackUpPath
+        {
+            get { return GetValue("BackUpPath"); }
+        }
+
+        public static void SetValue(string name, string value)
+        {
+            DataAccess.Execute("UPDATE Parameter SET Value = @p1 WHERE Name = @p0", name, value);
+        }
+
+        public static void SetValue(string name, bool value)
+        {
+            SetValue(name, value ? "1" : "0");
+        }
+
         public static string GetValue(string name)
         {
             return DataAccess.GetTable("SELECT Value FROM Parameter WHERE Name = @p0", name).Rows[0][0].ToString();

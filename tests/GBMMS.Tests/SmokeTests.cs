@@ -3,6 +3,7 @@ using CalmeVik.GBMMS.Facade;
 
 namespace CalmeVik.GBMMS.Tests
 {
+    [Collection("Program")]
     public class SmokeTests
     {
         [Fact]
