@@ -12,75 +12,9 @@ using CalmeVik.GBMMS.Register;
 
 namespace CalmeVik.GBMMS.Tests
 {
-    /// <summary>
-    /// Each test installs into a temp folder through the installer. A real installation's licence
-    /// files and Setup values are put aside first and put back afterwards.
-    /// </summary>
     [Collection("Program")]
-    public class LicenceTests : IDisposable
+    public class LicenceTests : Installation
     {
-        private const string ProductKey = @"Software\CalmeVik\GBMMS";
-        private static readonly string[] Files = { "DiskDrive.dll", "WinUser.sys", "WinActive.dll" };
-        private static readonly string[] Values = { "Path", "Version", "VersionType", "DBVersion" };
-        private readonly byte[][] savedFiles = new byte[Files.Length][];
-        private readonly object[] savedValues;
-        private readonly string dir = Path.Combine(Path.GetTempPath(), "gbmms-" + Guid.NewGuid().ToString("N"));
-        private readonly GBMMSInstaller installer = new GBMMSInstaller();
-
-        public LicenceTests()
-        {
-            for (int i = 0; i < Files.Length; i++)
-            {
-                if (File.Exists(Licence(Files[i])))
-                {
-                    savedFiles[i] = File.ReadAllBytes(Licence(Files[i]));
-                    File.Delete(Licence(Files[i]));
-                }
-            }
-            using (RegistryKey key = Registry.CurrentUser.OpenSubKey(ProductKey + @"\Setup"))
-            {
-                savedValues = key == null ? null : Values.Select(v => key.GetValue(v)).ToArray();
-            }
-            Registry.CurrentUser.DeleteSubKeyTree(ProductKey, false);
-            Directory.CreateDirectory(dir);
-            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "BaseInfo.dll"), Path.Combine(dir, "BaseInfo.dll"));
-        }
-
-        public void Dispose()
-        {
-            for (int i = 0; i < Files.Length; i++)
-            {
-                File.Delete(Licence(Files[i]));
-                if (savedFiles[i] != null)
-                {
-                    File.WriteAllBytes(Licence(Files[i]), savedFiles[i]);
-                }
-            }
-            Registry.CurrentUser.DeleteSubKeyTree(ProductKey, false);
-            if (savedValues != null)
-            {
-                using (RegistryKey key = Registry.CurrentUser.CreateSubKey(ProductKey + @"\Setup"))
-                {
-                    for (int i = 0; i < Values.Length; i++)
-                    {
-                        key.SetValue(Values[i], savedValues[i]);
-                    }
-                }
-            }
-            Directory.Delete(dir, true);
-        }
-
-        private static string Licence(string name)
-        {
-            return Environment.GetFolderPath(Environment.SpecialFolder.System) + "\\" + name;
-        }
-
-        private void Install()
-        {
-            installer.CreateInstallerFile();
-            installer.CreateRegedit(Path.Combine(dir, "GBMMS.exe"));
-        }
-
         /// <summary>
         /// Rewrites the trial file as UseEffective writes it.
         /// </summary>

@@ -69,13 +69,15 @@ namespace CalmeVik.GBMMS.Tests
         /// <summary>
         /// Starts the splash with a command line, accepts the login it then opens and closes the main window it shows.
         /// </summary>
-        static void RunSplash(string command)
+        static void RunSplash(string command, string data)
         {
             Admin();
             SplashFrm.ArgCommand = command;
+            using (Installation installation = new Installation())
             using (SplashFrm splash = new SplashFrm())
             using (Answer(DialogResult.OK))
             {
+                installation.Install(data);
                 splash.Show();
                 Assert.True(Pump(() => Application.OpenForms.OfType<MainFrm>().Any()), "no login after " + command);
                 Application.OpenForms.OfType<MainFrm>().Single().Dispose();
@@ -89,7 +91,7 @@ namespace CalmeVik.GBMMS.Tests
             string backUp = data + ".bak";
             File.Copy(data, backUp);
             TestDb.Run("INSERT INTO Medicine (Name) VALUES ('阿莫西林')");
-            RunSplash("Restore|" + backUp + "|" + data);
+            RunSplash("Restore|" + backUp + "|" + data, data);
             Assert.Equal(0, Count("SELECT COUNT(*) FROM Medicine"));
         }
 
@@ -102,7 +104,7 @@ namespace CalmeVik.GBMMS.Tests
             TestDb.Run("WITH RECURSIVE n(i) AS (SELECT 1 UNION ALL SELECT i + 1 FROM n WHERE i < 500) "
                 + "INSERT INTO Medicine (Name) SELECT hex(randomblob(2000)) FROM n; DELETE FROM Medicine;");
             long before = new FileInfo(data).Length;
-            RunSplash(command + "|" + data);
+            RunSplash(command + "|" + data, data);
             Assert.True(new FileInfo(data).Length < before / 10);
         }
 
