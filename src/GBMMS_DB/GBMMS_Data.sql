@@ -13,13 +13,12 @@ CREATE TABLE MedicineBatch (ID INTEGER PRIMARY KEY, MedicineID INTEGER NOT NULL,
     EffectiveDate TEXT, InStorageDate TEXT, Count REAL NOT NULL DEFAULT 0);
 CREATE TABLE InStorage (ID TEXT PRIMARY KEY, InStorageType TEXT, SupplyFactory TEXT, VoucherNo TEXT, VoucherDate TEXT,
     InWorker TEXT, IsBooked INTEGER NOT NULL DEFAULT 0);
-CREATE TABLE Sell (ID INTEGER PRIMARY KEY, MedicineID INTEGER NOT NULL, RetailDate TEXT NOT NULL, Count REAL);
+CREATE TABLE Sell (ID INTEGER PRIMARY KEY, MedicineID INTEGER NOT NULL, RetailDate TEXT NOT NULL);
 -- 中药
 CREATE TABLE MedicineChs (ID INTEGER PRIMARY KEY, Type TEXT, Name TEXT NOT NULL, Unit TEXT, ProductionArea TEXT,
-    LicenseTitle TEXT, DrugForm TEXT, Standards TEXT, SupplyFactory TEXT, BarCode TEXT, Price REAL,
-    MinStorage REAL, IsStop INTEGER NOT NULL DEFAULT 0);
-CREATE TABLE MedicineChsBatch (ID INTEGER PRIMARY KEY, MedicineID INTEGER NOT NULL, BatchNumber TEXT, ProductionDate TEXT,
-    EffectiveDate TEXT, InStorageDate TEXT, Count REAL NOT NULL DEFAULT 0);
+    Standards TEXT, SupplyFactory TEXT, Price REAL, MinStorage REAL, IsStop INTEGER NOT NULL DEFAULT 0);
+CREATE TABLE MedicineChsBatch (ID INTEGER PRIMARY KEY, MedicineID INTEGER NOT NULL, InStorageDate TEXT,
+    Count REAL NOT NULL DEFAULT 0);
 CREATE TABLE InStorageChs (ID TEXT PRIMARY KEY, InStorageType TEXT, SupplyFactory TEXT, VoucherNo TEXT, VoucherDate TEXT,
     InWorker TEXT, IsBooked INTEGER NOT NULL DEFAULT 0);
 
