@@ -7,6 +7,7 @@ using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
 using Xunit;
 using CalmeVik.CSharp.Ctrl;
+using static CalmeVik.GBMMS.Tests.TestDb;
 
 namespace CalmeVik.GBMMS.Tests
 {
@@ -21,7 +22,7 @@ namespace CalmeVik.GBMMS.Tests
             {
                 List<int> progress = new List<int>();
                 info.Completed += progress.Add;
-                DataGridExtend grid = NavigationTests.Field<DataGridExtend>(info, "dgvXLittleMdc");
+                DataGridExtend grid = Field<DataGridExtend>(info, "dgvXLittleMdc");
                 DataTable shortage = new DataTable();
                 foreach (string column in new[] { "Type", "Name", "Unit", "ProductionFactory", "LicenseTitle", "DrugForm", "Standards", "SupplyFactory", "BarCode", "MinStorage" })
                 {

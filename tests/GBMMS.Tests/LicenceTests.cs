@@ -9,6 +9,7 @@ using CalmeVik.GBMMS.Common;
 using CalmeVik.GBMMS.Facade;
 using CalmeVik.GBMMS.Model;
 using CalmeVik.GBMMS.Register;
+using static CalmeVik.GBMMS.Tests.TestDb;
 
 namespace CalmeVik.GBMMS.Tests
 {
@@ -23,11 +24,6 @@ namespace CalmeVik.GBMMS.Tests
             UseEffective.LastLogin = DateTime.Now.Date.AddDays(-lastLoginDaysAgo).ToString();
             UseEffective.Value = value.ToString();
             UseEffective.Write(Licence("WinUser.sys"), SecurityDES.GetDayBytes(""));
-        }
-
-        private static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
         }
 
         [Fact]

@@ -7,17 +7,13 @@ using Xunit;
 using CalmeVik.CSharp.Ctrl;
 using CalmeVik.GBMMS.Model;
 using TabControl = CalmeVik.VB.Ctrl.TabControl;
+using static CalmeVik.GBMMS.Tests.TestDb;
 
 namespace CalmeVik.GBMMS.Tests
 {
     [Collection("Program")]
     public class NavigationTests
     {
-        internal static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
-        }
-
         /// <summary>
         /// Releases the left mouse button over a point of a control, as a user's click ends.
         /// </summary>

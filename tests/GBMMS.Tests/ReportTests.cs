@@ -9,6 +9,7 @@ using Xunit;
 using CalmeVik.GBMMS.Common;
 using CalmeVik.GBMMS.Model;
 using CalmeVik.GBMMS.StatisticalReport.Common;
+using static CalmeVik.GBMMS.Tests.TestDb;
 
 namespace CalmeVik.GBMMS.Tests
 {
@@ -27,11 +28,6 @@ namespace CalmeVik.GBMMS.Tests
             string[] args = Environment.GetCommandLineArgs();
             args[0] = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "GBMMS.exe");
             mono_runtime_set_main_args(args.Length, args);
-        }
-
-        private static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
         }
 
         private static string[] Categories(StatisticalReportFrm frm)

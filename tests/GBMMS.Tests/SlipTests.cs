@@ -2,17 +2,13 @@ using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 using CalmeVik.GBMMS.Model;
+using static CalmeVik.GBMMS.Tests.TestDb;
 
 namespace CalmeVik.GBMMS.Tests
 {
     [Collection("Program")]
     public class SlipTests
     {
-        private static T Field<T>(object form, string name)
-        {
-            return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
-        }
-
         private static MainFrm MainFrmForRole(params string[] codes)
         {
             TestDb.Create();

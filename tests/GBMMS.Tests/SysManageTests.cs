@@ -11,6 +11,7 @@ using CalmeVik.GBMMS.Common;
 using CalmeVik.GBMMS.Facade;
 using CalmeVik.GBMMS.Model;
 using Timer = System.Windows.Forms.Timer;
+using static CalmeVik.GBMMS.Tests.TestDb;
 
 namespace CalmeVik.GBMMS.Tests
 {
@@ -54,11 +55,6 @@ namespace CalmeVik.GBMMS.Tests
             UserLogin.RoleID = 0;
             UserLogin.UserName = "admin";
             UserLogin.RoleName = "系统管理员";
-        }
-
-        static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, Private).GetValue(owner);
         }
 
         static long Count(string sql)

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Reflection;
 using Mono.Data.Sqlite;
 using CalmeVik.GBMMS.Common;
 
@@ -30,6 +31,14 @@ namespace CalmeVik.GBMMS.Tests
                 conn.Open();
                 new SqliteCommand(sql, conn).ExecuteNonQuery();
             }
+        }
+
+        /// <summary>
+        /// A private field of a form, as the program's own code sees it.
+        /// </summary>
+        public static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
         }
     }
 }

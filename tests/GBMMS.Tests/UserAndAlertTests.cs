@@ -9,17 +9,13 @@ using CalmeVik.GBMMS.Common;
 using CalmeVik.GBMMS.Facade;
 using CalmeVik.GBMMS.Model;
 using CalmeVik.GBMMS.Windows.Login;
+using static CalmeVik.GBMMS.Tests.TestDb;
 
 namespace CalmeVik.GBMMS.Tests
 {
     [Collection("Program")]
     public class UserAndAlertTests
     {
-        private static T Get<T>(object o, string field)
-        {
-            return (T)o.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
-        }
-
         private static void Click(Form form)
         {
             form.GetType().GetMethod("btnOK_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
@@ -36,13 +32,13 @@ namespace CalmeVik.GBMMS.Tests
             TestDb.Create();
             LoginFrm login = new LoginFrm();
             Click(login);
-            Assert.Equal("请输入用户名！", Get<Label>(login, "lblMsg").Text);
-            Get<TextBox>(login, "txtName").Text = "admin";
-            Get<TextBox>(login, "txtPassword").Text = "x";
+            Assert.Equal("请输入用户名！", Field<Label>(login, "lblMsg").Text);
+            Field<TextBox>(login, "txtName").Text = "admin";
+            Field<TextBox>(login, "txtPassword").Text = "x";
             Click(login);
-            Assert.Equal("用户名或密码错误！", Get<Label>(login, "lblMsg").Text);
+            Assert.Equal("用户名或密码错误！", Field<Label>(login, "lblMsg").Text);
             Assert.Equal(DialogResult.None, login.DialogResult);
-            Get<TextBox>(login, "txtPassword").Text = "admin";
+            Field<TextBox>(login, "txtPassword").Text = "admin";
             Click(login);
             Assert.Equal(DialogResult.OK, login.DialogResult);
             Assert.Equal("0 admin 0 系统管理员", UserLogin.UserID + " " + UserLogin.UserName + " " + UserLogin.RoleID + " " + UserLogin.RoleName);
@@ -53,16 +49,16 @@ namespace CalmeVik.GBMMS.Tests
         {
             TestDb.Create();
             EditPasswordFrm edit = new EditPasswordFrm(0);
-            Get<TextBox>(edit, "txtOld").Text = "admin";
-            Get<TextBox>(edit, "txtNew").Text = "new";
-            Get<TextBox>(edit, "txtConfirm").Text = "neu";
+            Field<TextBox>(edit, "txtOld").Text = "admin";
+            Field<TextBox>(edit, "txtNew").Text = "new";
+            Field<TextBox>(edit, "txtConfirm").Text = "neu";
             Click(edit);
-            Assert.Equal("两次输入的新密码不一致！", Get<Label>(edit, "lblMsg").Text);
-            Get<TextBox>(edit, "txtConfirm").Text = "new";
-            Get<TextBox>(edit, "txtOld").Text = "wrong";
+            Assert.Equal("两次输入的新密码不一致！", Field<Label>(edit, "lblMsg").Text);
+            Field<TextBox>(edit, "txtConfirm").Text = "new";
+            Field<TextBox>(edit, "txtOld").Text = "wrong";
             Click(edit);
-            Assert.Equal("原密码错误！", Get<Label>(edit, "lblMsg").Text);
-            Get<TextBox>(edit, "txtOld").Text = "admin";
+            Assert.Equal("原密码错误！", Field<Label>(edit, "lblMsg").Text);
+            Field<TextBox>(edit, "txtOld").Text = "admin";
             Click(edit);
             Assert.Equal(DialogResult.OK, edit.DialogResult);
             Assert.False(new UserFCD().Login("admin", "admin"));
@@ -79,11 +75,11 @@ namespace CalmeVik.GBMMS.Tests
             using (MainFrm main = new MainFrm())
             {
                 string[] names = { "mnuSell", "tsbSell", "mnuMember", "mnuLogin", "mnuFill", "mnuSysManage", "mnuBackUp", "mnuRestore", "mnuInfo", "tsbInPlan", "mnuReport" };
-                string available = string.Join(" ", names.Where(n => Get<ToolStripItem>(main, n).Available));
+                string available = string.Join(" ", names.Where(n => Field<ToolStripItem>(main, n).Available));
                 Assert.Equal("mnuSell tsbSell mnuMember mnuLogin mnuSysManage mnuBackUp", available);
-                StartForm start = Get<StartForm>(main, "stFrm");
-                Assert.True(Get<Button>(start, "btnSell").Enabled);
-                Assert.False(Get<Button>(start, "btnInPlan").Enabled);
+                StartForm start = Field<StartForm>(main, "stFrm");
+                Assert.True(Field<Button>(start, "btnSell").Enabled);
+                Assert.False(Field<Button>(start, "btnInPlan").Enabled);
             }
         }
 
@@ -98,7 +94,7 @@ namespace CalmeVik.GBMMS.Tests
                 + "INSERT INTO MedicineChs (ID, Name, MinStorage) VALUES (1, 'C', 5);");
             using (StartForm start = new StartForm(new StartPermission(true)))
             {
-                string items = string.Join(" ", Get<ListView>(start, "lsvInfo").Items.Cast<ListViewItem>()
+                string items = string.Join(" ", Field<ListView>(start, "lsvInfo").Items.Cast<ListViewItem>()
                     .Where(i => i.SubItems.Count > 2).Select(i => i.Name + "=" + i.SubItems[2].Text));
                 Assert.Equal("XLittleMdc=1 XNotInStorage=1 XNoPrice=1 XNoMinStorage=1 XEffecting=1 XEffected=1 XStop=1 XUnSelled=2 "
                     + "ZLittleMdc=1 ZNoPrice=1", items);
@@ -113,8 +109,8 @@ namespace CalmeVik.GBMMS.Tests
                 + "INSERT INTO MedicineBatch (MedicineID, BatchNumber, EffectiveDate, Count) VALUES (1, 'B01', " + Day(5) + ", 8), (1, 'B02', " + Day(400) + ", 8);");
             using (MsgInfoFrm info = new MsgInfoFrm("XDetail", 5))
             {
-                DataGridView grid = Get<DataGridView>(info, "dgvXEffecting");
-                Assert.Equal("近效期药品： 1 条记录", Get<Label>(info, "lblMsg").Text);
+                DataGridView grid = Field<DataGridView>(info, "dgvXEffecting");
+                Assert.Equal("近效期药品： 1 条记录", Field<Label>(info, "lblMsg").Text);
                 Assert.Equal("阿莫西林 B01", grid.Rows[0].Cells["Name"].Value + " " + grid.Rows[0].Cells["BatchNumber"].Value);
             }
         }
@@ -137,7 +133,7 @@ namespace CalmeVik.GBMMS.Tests
             using (MsgInfoFrm x = new MsgInfoFrm("XDetail", 1))
             using (MsgInfoFrm z = new MsgInfoFrm("ZDetail", -1))
             {
-                string missing = string.Join(" ", lists.SelectMany(l => Get<DataGridView>(l.Key[3] == 'X' ? x : z, l.Key).Columns
+                string missing = string.Join(" ", lists.SelectMany(l => Field<DataGridView>(l.Key[3] == 'X' ? x : z, l.Key).Columns
                     .Cast<DataGridViewColumn>().Where(c => !l.Value.Columns.Contains(c.DataPropertyName)).Select(c => l.Key + "." + c.DataPropertyName)));
                 Assert.Equal("", missing);
             }
