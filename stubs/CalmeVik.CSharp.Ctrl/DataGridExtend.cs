@@ -51,7 +51,7 @@ namespace CalmeVik.CSharp.Ctrl
         /// <summary>
         /// 把可见列的标题和各行按显示顺序写入 fileName，工作表名为 title。
         /// </summary>
-        public void SaveExcel(string fileName, string title)
+        private void SaveExcel(string fileName, string title)
         {
             List<DataGridViewColumn> columns = new List<DataGridViewColumn>();
             foreach (DataGridViewColumn c in Columns)

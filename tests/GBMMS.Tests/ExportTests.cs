@@ -33,7 +33,24 @@ namespace CalmeVik.GBMMS.Tests
                 grid.DataSource = shortage;
                 string file = Path.Combine(Path.GetTempPath(), "gbmms-export-" + System.Guid.NewGuid().ToString("N") + ".xls");
 
-                grid.SaveExcel(file, "药品缺货");
+                // The user types the file's path into the save dialog and confirms it, then confirms the message.
+                using (Timer user = new Timer { Interval = 100 })
+                {
+                    user.Tick += delegate
+                    {
+                        Form modal = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal);
+                        if (modal != null)
+                        {
+                            foreach (ComboBox name in modal.Controls.OfType<ComboBox>().Where(c => c.Text == "药品缺货"))
+                            {
+                                name.Text = file;
+                            }
+                            modal.AcceptButton.PerformClick();
+                        }
+                    };
+                    user.Start();
+                    grid.ToExcel("药品缺货", info);
+                }
 
                 ISheet sheet = new HSSFWorkbook(File.OpenRead(file)).GetSheet("药品缺货");
                 string[] headers = sheet.GetRow(0).Cells.Select(c => c.StringCellValue).ToArray();

@@ -15,7 +15,7 @@ namespace CalmeVik.GBMMS.Tests
             TestDb.Run("INSERT INTO Role (ID, Name) VALUES (1, '店员')");
             foreach (string code in codes)
             {
-                TestDb.Run("INSERT INTO RolePermission (RoleID, Code) VALUES (1, '" + code + "')");
+                TestDb.Run("INSERT INTO RolePermission (RoleID, Code) VALUES (1, @p0)", code);
             }
             UserLogin.UserID = 1;
             UserLogin.RoleID = 1;

@@ -24,12 +24,20 @@ namespace CalmeVik.GBMMS.Tests
             return file;
         }
 
-        public static void Run(string sql)
+        /// <summary>
+        /// Runs sql on the data file, its values bound as @p0, @p1 ... as the program's DataAccess binds them.
+        /// </summary>
+        public static void Run(string sql, params object[] values)
         {
             using (SqliteConnection conn = new SqliteConnection("Data Source=" + SettingsXml.DataPath + ";Version=3"))
             {
                 conn.Open();
-                new SqliteCommand(sql, conn).ExecuteNonQuery();
+                SqliteCommand cmd = new SqliteCommand(sql, conn);
+                for (int i = 0; i < values.Length; i++)
+                {
+                    cmd.Parameters.AddWithValue("@p" + i, values[i]);
+                }
+                cmd.ExecuteNonQuery();
             }
         }
 

@@ -23,7 +23,7 @@ namespace CalmeVik.GBMMS.Tests
 
         private static string Day(int offset)
         {
-            return "'" + DateTime.Today.AddDays(offset).ToString("yyyy-MM-dd") + "'";
+            return DateTime.Today.AddDays(offset).ToString("yyyy-MM-dd");
         }
 
         [Fact]
@@ -89,9 +89,9 @@ namespace CalmeVik.GBMMS.Tests
             TestDb.Create();
             TestDb.Run("INSERT INTO Medicine (ID, Name, Price, MinStorage) VALUES (1, 'A', 5, 10);"
                 + "INSERT INTO Medicine (ID, Name, IsStop) VALUES (2, 'B', 1);"
-                + "INSERT INTO MedicineBatch (MedicineID, EffectiveDate, Count) VALUES (1, " + Day(3) + ", 4), (2, " + Day(-1) + ", 2);"
+                + "INSERT INTO MedicineBatch (MedicineID, EffectiveDate, Count) VALUES (1, @p0, 4), (2, @p1, 2);"
                 + "INSERT INTO InStorage (ID, IsBooked) VALUES ('R1', 0), ('R2', 1);"
-                + "INSERT INTO MedicineChs (ID, Name, MinStorage) VALUES (1, 'C', 5);");
+                + "INSERT INTO MedicineChs (ID, Name, MinStorage) VALUES (1, 'C', 5);", Day(3), Day(-1));
             using (StartForm start = new StartForm(new StartPermission(true)))
             {
                 string items = string.Join(" ", Field<ListView>(start, "lsvInfo").Items.Cast<ListViewItem>()
@@ -106,7 +106,7 @@ namespace CalmeVik.GBMMS.Tests
         {
             TestDb.Create();
             TestDb.Run("INSERT INTO Medicine (ID, Name) VALUES (1, '阿莫西林');"
-                + "INSERT INTO MedicineBatch (MedicineID, BatchNumber, EffectiveDate, Count) VALUES (1, 'B01', " + Day(5) + ", 8), (1, 'B02', " + Day(400) + ", 8);");
+                + "INSERT INTO MedicineBatch (MedicineID, BatchNumber, EffectiveDate, Count) VALUES (1, 'B01', @p0, 8), (1, 'B02', @p1, 8);", Day(5), Day(400));
             using (MsgInfoFrm info = new MsgInfoFrm("XDetail", 5))
             {
                 DataGridView grid = Field<DataGridView>(info, "dgvXEffecting");
@@ -145,13 +145,12 @@ namespace CalmeVik.GBMMS.Tests
             TestDb.Create();
             TestDb.Run("INSERT INTO Medicine (ID, Name) VALUES (1, 'A');"
                 + "INSERT INTO MedicineBatch (MedicineID, BatchNumber, EffectiveDate, Count) VALUES "
-                + "(1, 'today', " + Day(0) + ", 1), (1, 'end', " + Day(30) + ", 1), (1, 'after', " + Day(31) + ", 1),"
-                + "(1, 'yesterday', " + Day(-1) + ", 1), (1, 'empty', " + Day(-2) + ", 0);");
+                + "(1, 'today', @p0, 1), (1, 'end', @p1, 1), (1, 'after', @p2, 1),"
+                + "(1, 'yesterday', @p3, 1), (1, 'empty', @p4, 0);", Day(0), Day(30), Day(31), Day(-1), Day(-2));
             StorageManageFCD fcd = new StorageManageFCD();
-            string today = DateTime.Today.ToString("yyyy-MM-dd");
             Func<DataTable, string> batches = t => string.Join(" ", t.Rows.Cast<DataRow>().Select(r => r["BatchNumber"]));
-            Assert.Equal("today end", batches(fcd.GetXEffecting(today, DateTime.Today.AddDays(30).ToString("yyyy-MM-dd"))));
-            Assert.Equal("yesterday", batches(fcd.GetXEffected(today)));
+            Assert.Equal("today end", batches(fcd.GetXEffecting(Day(0), Day(30))));
+            Assert.Equal("yesterday", batches(fcd.GetXEffected(Day(0))));
         }
 
         [Fact]
@@ -160,14 +159,14 @@ namespace CalmeVik.GBMMS.Tests
             TestDb.Create();
             TestDb.Run("INSERT INTO Medicine (ID, Name, MinStorage) VALUES (1, 'below', 5), (2, 'equal', 3), (3, 'unset', NULL), (4, 'empty', 0);"
                 + "INSERT INTO MedicineBatch (MedicineID, Count) VALUES (1, 2), (1, 2), (2, 3), (3, 1);"
-                + "INSERT INTO Sell (MedicineID, RetailDate) VALUES (1, " + Day(-91) + "), (2, " + Day(-90) + ");");
+                + "INSERT INTO Sell (MedicineID, RetailDate) VALUES (1, @p0), (2, @p1);", Day(-91), Day(-90));
             StorageManageFCD fcd = new StorageManageFCD();
             Func<DataTable, string> names = t => string.Join(" ", t.Rows.Cast<DataRow>().Select(r => r["Name"] + ":" + r["Count"]));
             Assert.Equal("below:4", names(fcd.GetXLittleMdc()));
             Assert.Equal("empty:0 unset:1", names(fcd.GetXNoMinStorage()));
-            DataTable unsold = fcd.GetXUnSelledDetail(DateTime.Today.AddDays(-90).ToString("yyyy-MM-dd"));
+            DataTable unsold = fcd.GetXUnSelledDetail(Day(-90));
             Assert.Equal("below:4 unset:1", names(unsold));
-            Assert.Equal(DateTime.Today.AddDays(-91).ToString("yyyy-MM-dd"), unsold.Rows[0]["RetailDate"]);
+            Assert.Equal(Day(-91), unsold.Rows[0]["RetailDate"]);
         }
     }
 }
