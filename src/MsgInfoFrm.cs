@@ -1716,11 +1716,12 @@ namespace CalmeVik.GBMMS
         /// </summary>
         private void tbcMdc_SelectedIndexChanged(object sender, EventArgs e)
         {
+            // While no page is selected (tbcMdc is empty or being cleared) there is no list to load.
+            if (this.tbcMdc.SelectedTab == null) return;
             try
             {
                 // The list is queried again on every page switch and on every refresh; nothing is
-                // cached between visits. If tbcMdc has no pages, SelectedTab is null. The
-                // NullReferenceException is caught below and shown as a message.
+                // cached between visits.
                 switch (this.tbcMdc.SelectedTab.Name)
                 {
                     case "tbpXLittleMdc":
@@ -1798,11 +1799,11 @@ namespace CalmeVik.GBMMS
         /// </summary>
         private void tbcMdcChs_SelectedIndexChanged(object sender, EventArgs e)
         {
+            if (this.tbcMdcChs.SelectedTab == null) return;
             try
             {
                 // Chinese-medicine counterpart of the Western handler. It binds to the selected
-                // grid and writes the count into lblMsgChs rather than lblMsg. An empty tbcMdcChs
-                // leaves SelectedTab null, and the exception is caught below.
+                // grid and writes the count into lblMsgChs rather than lblMsg.
                 switch (this.tbcMdcChs.SelectedTab.Name)
                 {
                     case "tbpZLittleMdc":

@@ -303,9 +303,8 @@ namespace CalmeVik.GBMMS
         /// </summary>
         private void btnExit_Click(object sender, EventArgs e)
         {
-            // Dispose closes the window and releases its controls, including the plugin parameter
-            // controls.
-            this.Dispose();
+            // Close ends the dialog's modal loop; ShowDialog then returns to the caller.
+            this.Close();
         }
 
         private void pnlParam_Paint(object sender, PaintEventArgs e)

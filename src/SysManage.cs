@@ -213,8 +213,13 @@ namespace CalmeVik.GBMMS
         /// <summary>
         /// 退出程序, 再以 command 为命令行启动, 由启动画面执行命令后重新登录
         /// </summary>
-        private static void Restart(string command)
+        private void Restart(string command)
         {
+            // 从对话框中发起时先关闭对话框, 结束其模态循环, 程序才会退出
+            if (this.Visible)
+            {
+                this.Close();
+            }
             CancelEventArgs exit = new CancelEventArgs();
             Application.Exit(exit);
             if (exit.Cancel)

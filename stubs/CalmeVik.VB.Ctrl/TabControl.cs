@@ -284,6 +284,11 @@ namespace CalmeVik.VB.Ctrl
                 }
                 form.FormClosed -= Closed;
                 form.Disposed -= Closed;
+                if (form.ContainsFocus)
+                {
+                    // 焦点先移出窗体, 主窗口的活动控件才不会留在已移除的窗体中
+                    owner.Focus();
+                }
                 List.Remove(page);
                 owner.Body.Controls.Remove(form);
                 owner.Removed(page);
