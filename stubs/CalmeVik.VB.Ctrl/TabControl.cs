@@ -5,6 +5,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Drawing2D;
+using System.Reflection;
 using System.Windows.Forms;
 
 namespace CalmeVik.VB.Ctrl
@@ -37,6 +38,7 @@ namespace CalmeVik.VB.Ctrl
         private readonly TabPageCollection pages;
         private readonly Panel body = new Panel();
         private TabPage selected;
+        private Form host;
 
         public TabControl()
         {
@@ -85,6 +87,34 @@ namespace CalmeVik.VB.Ctrl
             }
             page.Form.BringToFront();
             Invalidate();
+            Activate(page.Form);
+        }
+
+        /// <summary>
+        /// 承载的窗体不是顶层窗口, 自己收不到 Activated: 其标签页被选中时, 以及选中期间主窗口被激活时, 由这里引发
+        /// </summary>
+        private static void Activate(Form form)
+        {
+            typeof(Form).GetMethod("OnActivated", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { EventArgs.Empty });
+        }
+
+        protected override void OnHandleCreated(EventArgs e)
+        {
+            base.OnHandleCreated(e);
+            if (host == null && (host = FindForm()) != null)
+            {
+                host.Activated += HostActivated;
+                // Mono 在模态对话框关闭时不再激活主窗口, 只是让它重新可用
+                host.EnabledChanged += HostActivated;
+            }
+        }
+
+        private void HostActivated(object sender, EventArgs e)
+        {
+            if (selected != null && host.Enabled)
+            {
+                Activate(selected.Form);
+            }
         }
 
         internal void Removed(TabPage page)

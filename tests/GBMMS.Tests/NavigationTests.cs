@@ -82,5 +82,22 @@ namespace CalmeVik.GBMMS.Tests
                 Assert.Equal(2, tabs.TabPages.Count);
             }
         }
+
+        [Fact]
+        public void GoingBackToTheStartPageCountsItsAlertsAgain()
+        {
+            using (MainFrm main = Administrator())
+            {
+                ToolBox bar = Field<ToolBox>(main, "leftToolBox");
+                TabControl tabs = Field<TabControl>(main, "tabFrm");
+                ListView alerts = Field<ListView>(Field<StartForm>(main, "stFrm"), "lsvInfo");
+                Open(bar, 1, "盘点");
+                TestDb.Run("INSERT INTO Medicine (ID, Name, Price, MinStorage) VALUES (1, 'A', 5, 10)");
+                Assert.Null(alerts.Items["XLittleMdc"]);
+
+                MouseUp(tabs, tabs.Tabs()[0].Location);
+                Assert.Equal("1", alerts.Items["XLittleMdc"].SubItems[2].Text);
+            }
+        }
     }
 }
