@@ -114,9 +114,9 @@ namespace CalmeVik.GBMMS
                 return;
             }
             FileCopy.ProgressCompleted -= new FileCopy.ProgressCompletedEventHandler(BackUpCompleted);
-            bool adjust = adjustAfterBackUp && percent == FileCopy.Done;
+            bool adjust = adjustAfterBackUp && percent == FileCopy.DONE;
             adjustAfterBackUp = false;
-            if (percent == FileCopy.Done)
+            if (percent == FileCopy.DONE)
             {
                 Inform("数据备份完成！");
             }
@@ -193,7 +193,7 @@ namespace CalmeVik.GBMMS
         }
 
         /// <summary>
-        /// 参数中开启自动备份时, 每天一次把数据文件复制到备份目录, 文件名带日期
+        /// 参数中开启自动备份时, 每天一次把数据文件复制到备份目录, 文件名带日期; 失败时提示后返回
         /// </summary>
         public void AutoBackUp()
         {
@@ -201,12 +201,19 @@ namespace CalmeVik.GBMMS
             {
                 return;
             }
-            string folder = SysDispositionFCD.BackUpPath;
-            string file = Path.Combine(folder, BackUpName());
-            if (!File.Exists(file))
+            try
             {
-                Directory.CreateDirectory(folder);
-                File.Copy(DataBaseInfo.Database.Replace('\\', Path.DirectorySeparatorChar), file);
+                string folder = SysDispositionFCD.BackUpPath;
+                string file = Path.Combine(folder, BackUpName());
+                if (!File.Exists(file))
+                {
+                    Directory.CreateDirectory(folder);
+                    File.Copy(DataBaseInfo.Database.Replace('\\', Path.DirectorySeparatorChar), file);
+                }
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(Host, "自动备份失败：" + ex.Message, TITLE, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
         }
 

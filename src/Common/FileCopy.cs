@@ -13,18 +13,18 @@ namespace CalmeVik.GBMMS.Common
         /// <summary>
         /// 复制成功后报告的值
         /// </summary>
-        public const int Done = 101;
+        public const int DONE = 101;
         /// <summary>
         /// 复制出错(错误已提示)后报告的值
         /// </summary>
-        public const int Failed = 102;
+        public const int FAILED = 102;
 
-        private const int BlockSize = 64 * 1024;
+        private const int BLOCK_SIZE = 64 * 1024;
 
         public delegate void ProgressCompletedEventHandler(int percent);
 
         /// <summary>
-        /// 进度 0 到 100, 结束时再报告一次大于 100 的值: Done 或 Failed
+        /// 进度 0 到 100, 结束时再报告一次大于 100 的值: DONE 或 FAILED
         /// </summary>
         public static event ProgressCompletedEventHandler ProgressCompleted;
 
@@ -45,7 +45,7 @@ namespace CalmeVik.GBMMS.Common
                 using (FileStream from = new FileStream(source, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
                 using (FileStream to = new FileStream(destination, FileMode.Create, FileAccess.Write))
                 {
-                    byte[] buffer = new byte[BlockSize];
+                    byte[] buffer = new byte[BLOCK_SIZE];
                     long length = from.Length;
                     long copied = 0;
                     int last = -1;
@@ -77,7 +77,7 @@ namespace CalmeVik.GBMMS.Common
                 {
                     MessageBox.Show(owner, error, "异常", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
-                OnProgressCompleted(error == null ? Done : Failed);
+                OnProgressCompleted(error == null ? DONE : FAILED);
             }));
         }
 

@@ -105,7 +105,7 @@ namespace CalmeVik.GBMMS.Tests
         }
 
         [Fact]
-        public void MainTimerBacksUpOnceADayOnlyWhenSwitchedOn()
+        public void MainTimerBacksUpOnceADayOnlyWhenSwitchedOnAndGoesOnAfterAFailure()
         {
             TestDb.Create();
             Admin();
@@ -133,6 +133,13 @@ namespace CalmeVik.GBMMS.Tests
                 ticks();
                 Assert.Equal(new[] { file }, Directory.GetFiles(folder));
                 Assert.Equal(made, File.GetLastWriteTimeUtc(file));
+
+                Directory.Delete(folder, true);
+                File.WriteAllText(folder, "");
+                ticks();
+                File.Delete(folder);
+                ticks();
+                Assert.True(File.Exists(file));
             }
         }
 
@@ -183,9 +190,9 @@ namespace CalmeVik.GBMMS.Tests
                 {
                     form.Show();
                     FileCopy.CopyFile(from, to, form);
-                    Assert.True(Pump(() => seen.Contains(FileCopy.Done)));
+                    Assert.True(Pump(() => seen.Contains(FileCopy.DONE)));
                     FileCopy.CopyFile(from + ".none", to, form);
-                    Assert.True(Pump(() => seen.Contains(FileCopy.Failed)));
+                    Assert.True(Pump(() => seen.Contains(FileCopy.FAILED)));
                 }
             }
             finally
@@ -195,7 +202,7 @@ namespace CalmeVik.GBMMS.Tests
             Assert.Equal(bytes, File.ReadAllBytes(to));
             List<int> progress = seen.Take(seen.Count - 2).ToList();
             Assert.Equal(progress.OrderBy(p => p).Distinct(), progress);
-            Assert.Equal(new[] { 100, FileCopy.Done, FileCopy.Failed }, seen.Skip(seen.Count - 3));
+            Assert.Equal(new[] { 100, FileCopy.DONE, FileCopy.FAILED }, seen.Skip(seen.Count - 3));
             Assert.True(progress.Count > 10 && progress[0] >= 0);
         }
 
