@@ -90,7 +90,7 @@ namespace CalmeVik.GBMMS.Common
             {
                 if (key == null)
                 {
-                    throw new Exception("龙脑通尚未安装, 请先安装本程序!");
+                    throw new Exception("本程序尚未安装, 请先安装!");
                 }
                 path = (string)key.GetValue("Path");
                 Version = (string)key.GetValue("Version");

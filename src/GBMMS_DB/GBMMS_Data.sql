@@ -1,4 +1,4 @@
--- 龙脑通 数据库: 结构与初始数据
+-- 数据库: 结构与初始数据
 CREATE TABLE Role (ID INTEGER PRIMARY KEY, Name TEXT NOT NULL);
 CREATE TABLE Users (ID INTEGER PRIMARY KEY, Name TEXT NOT NULL UNIQUE, Password TEXT NOT NULL DEFAULT '', RoleID INTEGER NOT NULL);
 -- 权限代码: 四位数字, 药品类权限带前缀 X(西药) 或 Z(中药)
