@@ -3,6 +3,7 @@ using System.IO;
 using System.Reflection;
 using Mono.Data.Sqlite;
 using CalmeVik.GBMMS.Common;
+using CalmeVik.GBMMS.Facade;
 
 namespace CalmeVik.GBMMS.Tests
 {
@@ -25,20 +26,11 @@ namespace CalmeVik.GBMMS.Tests
         }
 
         /// <summary>
-        /// Runs sql on the data file, its values bound as @p0, @p1 ... as the program's DataAccess binds them.
+        /// Runs sql on the data file through the program's DataAccess, its values bound as @p0, @p1 ...
         /// </summary>
         public static void Run(string sql, params object[] values)
         {
-            using (SqliteConnection conn = new SqliteConnection("Data Source=" + SettingsXml.DataPath + ";Version=3"))
-            {
-                conn.Open();
-                SqliteCommand cmd = new SqliteCommand(sql, conn);
-                for (int i = 0; i < values.Length; i++)
-                {
-                    cmd.Parameters.AddWithValue("@p" + i, values[i]);
-                }
-                cmd.ExecuteNonQuery();
-            }
+            DataAccess.Execute(sql, values);
         }
 
         /// <summary>
