@@ -1381,6 +1381,11 @@ namespace CalmeVik.GBMMS {
                 case Keys.Escape:   //Esc退出
                     Application.Exit();
                     return true;
+                case Keys.Control | Keys.C:   //文本框中为复制, 不作出库的快捷键
+                    if (Control.FromHandle(msg.HWnd) is TextBoxBase) {
+                        return false;
+                    }
+                    break;
             }
             return base.ProcessCmdKey(ref msg, keyData);
         }

@@ -34,10 +34,12 @@ namespace CalmeVik.GBMMS
             GetRolePermission();
             tvwReport.Nodes.Clear();
             GetReportNode();
-            // Needs at least one category node added by GetReportNode. With no report permissions
-            // at all, Nodes[0] throws.
-            tvwReport.Nodes[0].ExpandAll();
-            tvwReport.SelectedNode = tvwReport.Nodes[0].FirstNode;
+            // With no category node (no report permissions) the tree stays empty.
+            if (tvwReport.Nodes.Count > 0)
+            {
+                tvwReport.Nodes[0].ExpandAll();
+                tvwReport.SelectedNode = tvwReport.Nodes[0].FirstNode;
+            }
         }
 
         UserFCD userFCD = new UserFCD();
@@ -276,7 +278,7 @@ namespace CalmeVik.GBMMS
         {
             try
             {
-                if (tvwReport.SelectedNode.Tag != null)
+                if (tvwReport.SelectedNode != null && tvwReport.SelectedNode.Tag != null)
                 {
                     this.Cursor = Cursors.WaitCursor;
                     IReport report = tvwReport.SelectedNode.Tag as IReport;
@@ -311,8 +313,12 @@ namespace CalmeVik.GBMMS
         {
             // Draws an etched separator 10 pixels above the bottom: a 2-pixel white line under a
             // shadow line that ends 2 pixels sooner.
-            e.Graphics.DrawLine(new Pen(Color.White, 2), new Point(10, pnlParam.Height - 10), new Point(pnlParam.Width - 20, pnlParam.Height - 10));
-            e.Graphics.DrawLine(new Pen(SystemColors.ButtonShadow), new Point(10, pnlParam.Height - 10), new Point(pnlParam.Width - 22, pnlParam.Height - 10));
+            using (Pen white = new Pen(Color.White, 2))
+            using (Pen shadow = new Pen(SystemColors.ButtonShadow))
+            {
+                e.Graphics.DrawLine(white, new Point(10, pnlParam.Height - 10), new Point(pnlParam.Width - 20, pnlParam.Height - 10));
+                e.Graphics.DrawLine(shadow, new Point(10, pnlParam.Height - 10), new Point(pnlParam.Width - 22, pnlParam.Height - 10));
+            }
         }
 
         private void StatisticalReportFrm_Resize(object sender, EventArgs e)

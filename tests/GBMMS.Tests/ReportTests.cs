@@ -62,6 +62,23 @@ namespace CalmeVik.GBMMS.Tests
         }
 
         [Fact]
+        public void RoleWithoutReportPermissionsGetsAnEmptyTreeAndViewsNothing()
+        {
+            TestDb.Create();
+            TestDb.Run("INSERT INTO Role (ID, Name) VALUES (2, '营业员')");
+            UserLogin.RoleID = 2;
+            List<int> progress = new List<int>();
+            using (SysManageTests.Answer(DialogResult.OK))
+            using (StatisticalReportFrm frm = new StatisticalReportFrm())
+            {
+                frm.Completed += p => progress.Add(p);
+                Assert.Empty(Categories(frm));
+                typeof(StatisticalReportFrm).GetMethod("btnOK_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(frm, new object[] { null, null });
+                Assert.Empty(progress);
+            }
+        }
+
+        [Fact]
         public void ReportListsTheWesternMedicinesMatchingTheFilterWithTheirStock()
         {
             TestDb.Create();

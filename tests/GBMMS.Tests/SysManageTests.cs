@@ -23,7 +23,7 @@ namespace CalmeVik.GBMMS.Tests
         /// <summary>
         /// Answers every modal window (login, message, dialog) with result until disposed.
         /// </summary>
-        static Timer Answer(DialogResult result)
+        internal static Timer Answer(DialogResult result)
         {
             Timer timer = new Timer { Interval = 300 };
             timer.Tick += delegate
