@@ -548,8 +548,12 @@ namespace CalmeVik.GBMMS
         }
         private void AboutFrm_Paint(object sender, PaintEventArgs e)
         {
-            e.Graphics.DrawLine(new Pen(Color.White, 2), new Point(20, btnOk.Top - 10), new Point(this.Width - 25, btnOk.Top - 10));
-            e.Graphics.DrawLine(new Pen(SystemColors.ButtonShadow), new Point(20, btnOk.Top - 10), new Point(this.Width - 27, btnOk.Top - 10));
+            using (Pen white = new Pen(Color.White, 2))
+            using (Pen shadow = new Pen(SystemColors.ButtonShadow))
+            {
+                e.Graphics.DrawLine(white, new Point(20, btnOk.Top - 10), new Point(this.Width - 25, btnOk.Top - 10));
+                e.Graphics.DrawLine(shadow, new Point(20, btnOk.Top - 10), new Point(this.Width - 27, btnOk.Top - 10));
+            }
         }
         /// <summary>
         /// 确定按钮的响应事件

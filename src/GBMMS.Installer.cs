@@ -122,20 +122,20 @@ namespace CalmeVik.GBMMS
             RegistryKey opParentKey = opEnterpriseKey.OpenSubKey("CalmeVik", true);
             if (opParentKey == null)
             {
-                opEnterpriseKey.CreateSubKey("CalmeVik");
+                opEnterpriseKey.CreateSubKey("CalmeVik").Close();
                 opParentKey = opEnterpriseKey.OpenSubKey("CalmeVik", true);
             }
             //创建GBMMS选项
             RegistryKey opVsKey = opParentKey.OpenSubKey("GBMMS", true);
             if (opVsKey == null)
             {
-                opParentKey.CreateSubKey("GBMMS");
+                opParentKey.CreateSubKey("GBMMS").Close();
                 opVsKey = opParentKey.OpenSubKey("GBMMS", true);
             }
             RegistryKey opSetupKey = opVsKey.OpenSubKey("Setup", true);
             if (opSetupKey == null)
             {
-                opVsKey.CreateSubKey("Setup");
+                opVsKey.CreateSubKey("Setup").Close();
                 opSetupKey = opVsKey.OpenSubKey("Setup", true);
 
             }
@@ -145,6 +145,10 @@ namespace CalmeVik.GBMMS
             opSetupKey.SetValue(("VersionType"), DataBaseInfo.GetVerType());
             opSetupKey.SetValue("DBVersion", DataBaseInfo.DBVersion);
             opSetupKey.Flush();
+            opSetupKey.Close();
+            opVsKey.Close();
+            opParentKey.Close();
+            opEnterpriseKey.Close();
             key.Flush();
             key.Close();
 
@@ -162,13 +166,15 @@ namespace CalmeVik.GBMMS
             RegistryKey opParentKey = opEnterpriseKey.OpenSubKey("CalmeVik", true);
             if (opParentKey == null)
             {
-                opEnterpriseKey.CreateSubKey("CalmeVik");
+                opEnterpriseKey.CreateSubKey("CalmeVik").Close();
                 opParentKey = opEnterpriseKey.OpenSubKey("CalmeVik", true);
             }
             // DeleteSubKeyTree throws when GBMMS is absent. The catch in OnAfterUninstall then
             // reports it, and the contact file is not deleted.
             opParentKey.DeleteSubKeyTree("GBMMS");
             opParentKey.Flush();
+            opParentKey.Close();
+            opEnterpriseKey.Close();
             key.Close();
         }
         /// <summary>

@@ -21,6 +21,10 @@ namespace CalmeVik.GBMMS
         private const string EFFECTED = "已失效品种";
         private const string UNSELLED = "滞销品种";
         private const string MDCSTOP = "停售品种";
+        /// <summary>
+        /// 查看详情的字体, 所有页脚项共用
+        /// </summary>
+        private static readonly Font FOOT_FONT = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Underline, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
 
         StorageManageFCD storageManageFCD = new StorageManageFCD();
         /// <summary>
@@ -159,10 +163,11 @@ namespace CalmeVik.GBMMS
             ListViewGroup chsGroup = new ListViewGroup("药品");
             ListViewGroup chmGroup = new ListViewGroup("中药");
             ListViewItem listViewItem = new ListViewItem();
-            // Items and columns are cleared so that a reload does not duplicate them.
+            // Items, columns and groups are cleared so that a reload does not duplicate them.
             lsvInfo.Items.Clear();
             lsvInfo.GridLines = true;
             this.lsvInfo.Columns.Clear();
+            this.lsvInfo.Groups.Clear();
             this.lsvInfo.Columns.Add("类别", 80);
             this.lsvInfo.Columns.Add("提示", 120);
             this.lsvInfo.Columns.Add("数量", 40);
@@ -170,6 +175,8 @@ namespace CalmeVik.GBMMS
             this.lsvInfo.Groups.Add(chmGroup); //两条分组线
             string effectDate,unSelledDate;
             DataTable dtMdc;
+            IsHaveMsgInfo = -1;
+            IsHaveChsMsgInfo = 0;
             if (SysDispositionFCD.Medicine)
             {
                 // Cut-off dates are passed as yyyy-MM-dd strings. For example, EffectiveDay 30
@@ -440,6 +447,8 @@ namespace CalmeVik.GBMMS
                         break;
                 }
             }
+            p.Dispose();
+            pBold.Dispose();
         }
 
         /// <summary>
@@ -473,7 +482,7 @@ namespace CalmeVik.GBMMS
             item.Group = group;
             item.Name = name;
             item.Text = "查看详情";
-            item.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Underline, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            item.Font = FOOT_FONT;
             item.ForeColor = Color.Blue;
 
             this.lsvInfo.Items.Add(item);
