@@ -1312,18 +1312,18 @@ namespace CalmeVik.GBMMS {
         /// hides it. Another 100 is then ignored until a different value arrives. A negative value
         /// reaches ProgressBar.Value, which throws because Minimum is 0.
         /// </summary>
-        private void Completed(int persent) {
-            if (curCompleted != persent) {
-                if (persent > 100) {
+        private void Completed(int percent) {
+            if (curCompleted != percent) {
+                if (percent > 100) {
                     return;
                 }
                 tsslMainProcess.Visible = true;
-                tsslMainProcess.Value = persent;
-                if (persent == 100) {
+                tsslMainProcess.Value = percent;
+                if (percent == 100) {
                     tsslMainProcess.Value = 0;
                     tsslMainProcess.Visible = false;
                 }
-                curCompleted = persent;
+                curCompleted = percent;
             }
         }
 

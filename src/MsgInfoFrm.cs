@@ -39,8 +39,8 @@ namespace CalmeVik.GBMMS
         /// <summary>
         /// 保存结束时调用
         /// </summary>
-        /// <param name="present"></param>
-        public delegate void CompleteHandler(int present);
+        /// <param name="percent"></param>
+        public delegate void CompleteHandler(int percent);
 
         #endregion
 
@@ -1453,15 +1453,15 @@ namespace CalmeVik.GBMMS
         /// <summary>
         /// 导出
         /// </summary>
-        /// <param name="present"></param>
-        private void Completing(int present)
+        /// <param name="percent"></param>
+        private void Completing(int percent)
         {
             // Completed has no handler unless the code that opens the form attaches one. The null
             // check avoids invoking a null delegate, which would throw NullReferenceException. The
             // int that ExcelCompelete passes in is handed on unchanged.
             if (Completed != null)
             {
-                Completed(present);
+                Completed(percent);
             }
         }
 

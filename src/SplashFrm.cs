@@ -102,11 +102,11 @@ namespace CalmeVik.GBMMS
             }
         }
 
-        private void Completed(int Percent)
+        private void Completed(int percent)
         {
             // Values up to 100 drive the progress bar, which takes only 0 to 100. The handler is
             // removed before login so it fires once.
-            if (Percent > 100)
+            if (percent > 100)
             {
                 this.lblMsg.Visible = false;
                 this.pgbInit.Visible = false;
@@ -115,7 +115,7 @@ namespace CalmeVik.GBMMS
             }
             else
             {
-                pgbInit.Value = Percent;
+                pgbInit.Value = percent;
             }
         }
     }

@@ -80,7 +80,7 @@ namespace CalmeVik.GBMMS
             }
         }
 
-        public delegate void CompleteHandler(int present);
+        public delegate void CompleteHandler(int percent);
         public delegate void StartClickHandler(string text);
 
         /// <summary>
@@ -727,11 +727,11 @@ namespace CalmeVik.GBMMS
         /// Relays MsgInfoFrm's progress to this form's Completed subscribers; with no subscribers
         /// it does nothing.
         /// </summary>
-        void Completing(int present)
+        void Completing(int percent)
         {
             if (Completed != null)
             {
-                Completed(present);
+                Completed(percent);
             }
         }
         /// <summary>

@@ -20,7 +20,7 @@ namespace CalmeVik.GBMMS
         /// Plugin DLLs are searched in this folder under the application's startup directory.
         /// </summary>
         private const string REPORT_FILE_PATH = "ReportStatis";
-        public delegate void ReportCompleteHandler(int present);
+        public delegate void ReportCompleteHandler(int percent);
         public event ReportCompleteHandler Completed;
 
         public StatisticalReportFrm()
@@ -237,11 +237,11 @@ namespace CalmeVik.GBMMS
         /// <summary>
         /// 完成事件
         /// </summary>
-        private void Completing(int present)
+        private void Completing(int percent)
         {
             if (Completed != null)
             {
-                Completed(present);
+                Completed(percent);
             }
         }
 

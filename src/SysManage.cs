@@ -22,7 +22,7 @@ namespace CalmeVik.GBMMS
         private static readonly string[] StockTables =
             { "Medicine", "MedicineBatch", "InStorage", "Sell", "MedicineChs", "MedicineChsBatch", "InStorageChs" };
 
-        public delegate void CompleteHandler(int present);
+        public delegate void CompleteHandler(int percent);
 
         /// <summary>
         /// 备份进度 0 到 100

@@ -19,7 +19,7 @@ namespace CalmeVik.CSharp.Ctrl
         /// <summary>
         /// 导出进度 (0-100)
         /// </summary>
-        public delegate void ToExcelHandler(int present);
+        public delegate void ToExcelHandler(int percent);
 
         public event ToExcelHandler ExcelCompelete;
 

@@ -5,7 +5,7 @@ namespace CalmeVik.GBMMS.StatisticalReport.Common
     /// <summary>
     /// 报表进度, 0 到 100
     /// </summary>
-    public delegate void CompleteHandler(int present);
+    public delegate void CompleteHandler(int percent);
 
     /// <summary>
     /// 报表分类

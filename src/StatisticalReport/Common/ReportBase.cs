@@ -34,11 +34,11 @@ namespace CalmeVik.GBMMS.StatisticalReport.Common
         /// <summary>
         /// 报告进度, 100 为完成
         /// </summary>
-        protected void OnCompleted(int present)
+        protected void OnCompleted(int percent)
         {
             if (Completed != null)
             {
-                Completed(present);
+                Completed(percent);
             }
         }
 

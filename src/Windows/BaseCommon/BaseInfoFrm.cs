@@ -7,7 +7,7 @@ namespace CalmeVik.GBMMS.Windows.BaseCommon
     /// </summary>
     public class BaseInfoFrm : Form
     {
-        public delegate void CompleteHandler(int present);
+        public delegate void CompleteHandler(int percent);
         public event CompleteHandler Completed;
     }
 }

@@ -7,7 +7,7 @@ namespace CalmeVik.GBMMS.Windows.CheckStorage
     /// </summary>
     public class CheckStorageFrm : Form
     {
-        public delegate void CompleteHandler(int present);
+        public delegate void CompleteHandler(int percent);
         public event CompleteHandler Completed;
     }
 }

@@ -7,7 +7,7 @@ namespace CalmeVik.GBMMS.Windows.EnterStorage
     /// </summary>
     public class InStorageFrm : Form
     {
-        public delegate void CompleteHandler(int present);
+        public delegate void CompleteHandler(int percent);
         public event CompleteHandler Completed;
 
         public InStorageFrm()

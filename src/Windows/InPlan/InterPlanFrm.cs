@@ -7,7 +7,7 @@ namespace CalmeVik.GBMMS.Windows.InPlan
     /// </summary>
     public class InterPlanFrm : Form
     {
-        public delegate void CompleteHandler(int present);
+        public delegate void CompleteHandler(int percent);
         public event CompleteHandler Completed;
     }
 }

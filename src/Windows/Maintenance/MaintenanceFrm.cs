@@ -7,7 +7,7 @@ namespace CalmeVik.GBMMS.Windows.Maintenance
     /// </summary>
     public class MaintenanceFrm : Form
     {
-        public delegate void CompleteHandler(int present);
+        public delegate void CompleteHandler(int percent);
         public event CompleteHandler Completed;
     }
 }

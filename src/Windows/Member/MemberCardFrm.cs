@@ -7,7 +7,7 @@ namespace CalmeVik.GBMMS.Windows.Member
     /// </summary>
     public class MemberCardFrm : Form
     {
-        public delegate void CompleteHandler(int present);
+        public delegate void CompleteHandler(int percent);
         public event CompleteHandler Completed;
     }
 }

@@ -7,7 +7,7 @@ namespace CalmeVik.GBMMS.Windows.OutStorage
     /// </summary>
     public class OutStorageFrm : Form
     {
-        public delegate void CompleteHandler(int present);
+        public delegate void CompleteHandler(int percent);
         public event CompleteHandler Completed;
     }
 }

@@ -7,7 +7,7 @@ namespace CalmeVik.GBMMS.Windows.StorageManage
     /// </summary>
     public class StorageManageFrm : Form
     {
-        public delegate void CompleteHandler(int present);
+        public delegate void CompleteHandler(int percent);
         public event CompleteHandler Completed;
     }
 }
