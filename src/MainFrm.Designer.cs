@@ -11,7 +11,7 @@ namespace CalmeVik.GBMMS {
         private ToolStripProgressBar toolStripProgressBar2;
         private ToolStripStatusLabel toolStripStatusLabel3; 
         private ImageList largeToolImageList;
-        private MenuStrip mnsMaim;
+        private MenuStrip mnsMain;
         private ToolStripMenuItem tsmBaseInfo;
         private ToolStripMenuItem mnuInfo;
         private ToolStripMenuItem mnuUser;
@@ -28,7 +28,7 @@ namespace CalmeVik.GBMMS {
         private ToolStripMenuItem mnuInStorage;
         private ToolStripMenuItem mnuSell;
         private ToolStripMenuItem tsmManage;
-        private ToolStripMenuItem mnuMngStrage;
+        private ToolStripMenuItem mnuMngStorage;
         private ToolStripMenuItem mnuReport;
         private ToolStripMenuItem mnuSysManage;
         private ToolStripMenuItem tsmView;
@@ -45,7 +45,7 @@ namespace CalmeVik.GBMMS {
         private ToolStripButton tsbInfo;
         private ToolStripSeparator toolStripSeparator3;
         private ToolStripButton tsbInPlan;
-        private ToolStripButton tsbInStrage;
+        private ToolStripButton tsbInStorage;
         private ToolStripButton tsbSell;
         private ToolStripSeparator toolStripSeparator4;
         private ToolStripButton tsbMngStorage;
@@ -92,14 +92,14 @@ namespace CalmeVik.GBMMS {
         private ToolStripStatusLabel tsslDate;
         private ToolStripStatusLabel tsslTimeText;
         private ToolStripStatusLabel tsslTime;
-        private System.Windows.Forms.Timer tmrStatuBar;
+        private System.Windows.Forms.Timer tmrStatusBar;
         private ToolStripStatusLabel tsslConnectStateText;
         private ToolStripStatusLabel tsslConnectState;
         private ToolStripProgressBar tsslMainProcess;
         private ToolStripStatusLabel tsslReConnect;
         private ToolStripMenuItem mnuRegister;
-        private ToolStripStatusLabel tsslRegsiterText;
-        private ToolStripStatusLabel tsslRegsiter;
+        private ToolStripStatusLabel tsslRegisterText;
+        private ToolStripStatusLabel tsslRegister;
         private ToolStripStatusLabel tsslCopyRightText;
         private ToolStripStatusLabel tsslCopyRight;
         private HelpProvider HelpGBMMS;
@@ -114,12 +114,12 @@ namespace CalmeVik.GBMMS {
         private ToolStripSeparator toolStripMenuItem8;
         private ToolStripMenuItem mnuGSPDoc;
         private ToolStripSeparator toolStripMenuItem9;
-        private ToolStripMenuItem nmuSecurityAdjust;
+        private ToolStripMenuItem mnuSecurityAdjust;
         private ToolStripSeparator toolStripMenuItem10;
         private ToolStripMenuItem mnuUpdate;
-        private ToolStripButton tbsUpdate;
-        private ToolStripMenuItem mnuCacl;
-        private ToolStripButton tsbCacl;
+        private ToolStripButton tsbUpdate;
+        private ToolStripMenuItem mnuCalc;
+        private ToolStripButton tsbCalc;
         private ToolStripMenuItem mnuMaintenance;
         private ToolStripButton tsbMaintenance;
         private ToolStripMenuItem tsmConnectNet;
@@ -147,8 +147,8 @@ namespace CalmeVik.GBMMS {
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MainFrm));
             this.stpbMain = new System.Windows.Forms.StatusStrip();
-            this.tsslRegsiterText = new System.Windows.Forms.ToolStripStatusLabel();
-            this.tsslRegsiter = new System.Windows.Forms.ToolStripStatusLabel();
+            this.tsslRegisterText = new System.Windows.Forms.ToolStripStatusLabel();
+            this.tsslRegister = new System.Windows.Forms.ToolStripStatusLabel();
             this.tsslWorkerText = new System.Windows.Forms.ToolStripStatusLabel();
             this.tsslWorker = new System.Windows.Forms.ToolStripStatusLabel();
             this.tsslRoleText = new System.Windows.Forms.ToolStripStatusLabel();
@@ -168,7 +168,7 @@ namespace CalmeVik.GBMMS {
             this.toolStripProgressBar2 = new System.Windows.Forms.ToolStripProgressBar();
             this.toolStripStatusLabel3 = new System.Windows.Forms.ToolStripStatusLabel();
             this.largeToolImageList = new System.Windows.Forms.ImageList(this.components);
-            this.mnsMaim = new System.Windows.Forms.MenuStrip();
+            this.mnsMain = new System.Windows.Forms.MenuStrip();
             this.tsmBaseInfo = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuInfo = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuUser = new System.Windows.Forms.ToolStripMenuItem();
@@ -193,14 +193,14 @@ namespace CalmeVik.GBMMS {
             this.mnuSell = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuOutStorage = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmManage = new System.Windows.Forms.ToolStripMenuItem();
-            this.mnuMngStrage = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuMngStorage = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuReport = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuSysManage = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuInit = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuOptimize = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripMenuItem10 = new System.Windows.Forms.ToolStripSeparator();
             this.mnuAdjust = new System.Windows.Forms.ToolStripMenuItem();
-            this.nmuSecurityAdjust = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuSecurityAdjust = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripMenuItem4 = new System.Windows.Forms.ToolStripSeparator();
             this.mnuBackUp = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuRestore = new System.Windows.Forms.ToolStripMenuItem();
@@ -221,7 +221,7 @@ namespace CalmeVik.GBMMS {
             this.mnuUpdate = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuRegister = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator2 = new System.Windows.Forms.ToolStripSeparator();
-            this.mnuCacl = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuCalc = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuHelp = new System.Windows.Forms.ToolStripMenuItem();
             this.tsMain = new System.Windows.Forms.ToolStrip();
             this.tsbInfo = new System.Windows.Forms.ToolStripButton();
@@ -238,7 +238,7 @@ namespace CalmeVik.GBMMS {
             this.tmnuReturnMoney = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator3 = new System.Windows.Forms.ToolStripSeparator();
             this.tsbInPlan = new System.Windows.Forms.ToolStripButton();
-            this.tsbInStrage = new System.Windows.Forms.ToolStripButton();
+            this.tsbInStorage = new System.Windows.Forms.ToolStripButton();
             this.tsbCheckStorage = new System.Windows.Forms.ToolStripButton();
             this.tsbSell = new System.Windows.Forms.ToolStripButton();
             this.tsbOutStorage = new System.Windows.Forms.ToolStripButton();
@@ -258,16 +258,16 @@ namespace CalmeVik.GBMMS {
             this.toolStripSeparator5 = new System.Windows.Forms.ToolStripSeparator();
             this.tsbMapBar = new System.Windows.Forms.ToolStripButton();
             this.toolStripSeparator6 = new System.Windows.Forms.ToolStripSeparator();
-            this.tbsUpdate = new System.Windows.Forms.ToolStripButton();
-            this.tsbCacl = new System.Windows.Forms.ToolStripButton();
+            this.tsbUpdate = new System.Windows.Forms.ToolStripButton();
+            this.tsbCalc = new System.Windows.Forms.ToolStripButton();
             this.tsbHelp = new System.Windows.Forms.ToolStripButton();
             this.splitMain = new System.Windows.Forms.SplitContainer();
             this.leftToolBox = new CalmeVik.CSharp.Ctrl.ToolBox();
             this.tabFrm = new CalmeVik.VB.Ctrl.TabControl();
-            this.tmrStatuBar = new System.Windows.Forms.Timer(this.components);
+            this.tmrStatusBar = new System.Windows.Forms.Timer(this.components);
             this.HelpGBMMS = new System.Windows.Forms.HelpProvider();
             this.stpbMain.SuspendLayout();
-            this.mnsMaim.SuspendLayout();
+            this.mnsMain.SuspendLayout();
             this.tsMain.SuspendLayout();
             this.splitMain.Panel1.SuspendLayout();
             this.splitMain.Panel2.SuspendLayout();
@@ -278,8 +278,8 @@ namespace CalmeVik.GBMMS {
             // 
             this.stpbMain.GripStyle = System.Windows.Forms.ToolStripGripStyle.Visible;
             this.stpbMain.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.tsslRegsiterText,
-            this.tsslRegsiter,
+            this.tsslRegisterText,
+            this.tsslRegister,
             this.tsslWorkerText,
             this.tsslWorker,
             this.tsslRoleText,
@@ -300,26 +300,26 @@ namespace CalmeVik.GBMMS {
             this.stpbMain.TabIndex = 16;
             this.stpbMain.Text = "状态栏";
             // 
-            // tsslRegsiterText
+            // tsslRegisterText
             // 
-            this.tsslRegsiterText.BorderSides = ((System.Windows.Forms.ToolStripStatusLabelBorderSides)((((System.Windows.Forms.ToolStripStatusLabelBorderSides.Left | System.Windows.Forms.ToolStripStatusLabelBorderSides.Top)
+            this.tsslRegisterText.BorderSides = ((System.Windows.Forms.ToolStripStatusLabelBorderSides)((((System.Windows.Forms.ToolStripStatusLabelBorderSides.Left | System.Windows.Forms.ToolStripStatusLabelBorderSides.Top)
             | System.Windows.Forms.ToolStripStatusLabelBorderSides.Right)
             | System.Windows.Forms.ToolStripStatusLabelBorderSides.Bottom)));
-            this.tsslRegsiterText.BorderStyle = System.Windows.Forms.Border3DStyle.SunkenOuter;
-            this.tsslRegsiterText.Name = "tsslRegsiterText";
-            this.tsslRegsiterText.Size = new System.Drawing.Size(45, 36);
-            this.tsslRegsiterText.Text = "授权于";
+            this.tsslRegisterText.BorderStyle = System.Windows.Forms.Border3DStyle.SunkenOuter;
+            this.tsslRegisterText.Name = "tsslRegisterText";
+            this.tsslRegisterText.Size = new System.Drawing.Size(45, 36);
+            this.tsslRegisterText.Text = "授权于";
             // 
-            // tsslRegsiter
+            // tsslRegister
             // 
-            this.tsslRegsiter.BorderSides = ((System.Windows.Forms.ToolStripStatusLabelBorderSides)((((System.Windows.Forms.ToolStripStatusLabelBorderSides.Left | System.Windows.Forms.ToolStripStatusLabelBorderSides.Top)
+            this.tsslRegister.BorderSides = ((System.Windows.Forms.ToolStripStatusLabelBorderSides)((((System.Windows.Forms.ToolStripStatusLabelBorderSides.Left | System.Windows.Forms.ToolStripStatusLabelBorderSides.Top)
             | System.Windows.Forms.ToolStripStatusLabelBorderSides.Right)
             | System.Windows.Forms.ToolStripStatusLabelBorderSides.Bottom)));
-            this.tsslRegsiter.BorderStyle = System.Windows.Forms.Border3DStyle.SunkenOuter;
-            this.tsslRegsiter.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.tsslRegsiter.ForeColor = System.Drawing.Color.Navy;
-            this.tsslRegsiter.Name = "tsslRegsiter";
-            this.tsslRegsiter.Size = new System.Drawing.Size(4, 36);
+            this.tsslRegister.BorderStyle = System.Windows.Forms.Border3DStyle.SunkenOuter;
+            this.tsslRegister.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.tsslRegister.ForeColor = System.Drawing.Color.Navy;
+            this.tsslRegister.Name = "tsslRegister";
+            this.tsslRegister.Size = new System.Drawing.Size(4, 36);
             // 
             // tsslWorkerText
             // 
@@ -531,20 +531,20 @@ namespace CalmeVik.GBMMS {
             this.largeToolImageList.Images.SetKeyName(13, "Calc.ico");
             this.largeToolImageList.Images.SetKeyName(14, "Maintenance.ICO");
             // 
-            // mnsMaim
+            // mnsMain
             // 
-            this.mnsMaim.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.mnsMain.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.tsmBaseInfo,
             this.tsmBusiness,
             this.tsmManage,
             this.tsmConnectNet,
             this.tsmView,
             this.tsmHelp});
-            this.mnsMaim.Location = new System.Drawing.Point(0, 0);
-            this.mnsMaim.Name = "mnsMaim";
-            this.mnsMaim.Size = new System.Drawing.Size(969, 24);
-            this.mnsMaim.TabIndex = 24;
-            this.mnsMaim.Text = "菜单栏";
+            this.mnsMain.Location = new System.Drawing.Point(0, 0);
+            this.mnsMain.Name = "mnsMain";
+            this.mnsMain.Size = new System.Drawing.Size(969, 24);
+            this.mnsMain.TabIndex = 24;
+            this.mnsMain.Text = "菜单栏";
             // 
             // tsmBaseInfo
             // 
@@ -743,7 +743,7 @@ namespace CalmeVik.GBMMS {
             // tsmManage
             // 
             this.tsmManage.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.mnuMngStrage,
+            this.mnuMngStorage,
             this.mnuReport,
             this.mnuSysManage,
             this.toolStripMenuItem9,
@@ -756,13 +756,13 @@ namespace CalmeVik.GBMMS {
             this.tsmManage.Size = new System.Drawing.Size(41, 20);
             this.tsmManage.Text = "管理";
             // 
-            // mnuMngStrage
+            // mnuMngStorage
             // 
-            this.mnuMngStrage.Name = "mnuMngStrage";
-            this.mnuMngStrage.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.K | System.Windows.Forms.Keys.Control)));
-            this.mnuMngStrage.Size = new System.Drawing.Size(159, 22);
-            this.mnuMngStrage.Text = "库存管理";
-            this.mnuMngStrage.Click += new System.EventHandler(this.mnuCommon_Click);
+            this.mnuMngStorage.Name = "mnuMngStorage";
+            this.mnuMngStorage.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.K | System.Windows.Forms.Keys.Control)));
+            this.mnuMngStorage.Size = new System.Drawing.Size(159, 22);
+            this.mnuMngStorage.Text = "库存管理";
+            this.mnuMngStorage.Click += new System.EventHandler(this.mnuCommon_Click);
             // 
             // mnuReport
             // 
@@ -779,7 +779,7 @@ namespace CalmeVik.GBMMS {
             this.mnuOptimize,
             this.toolStripMenuItem10,
             this.mnuAdjust,
-            this.nmuSecurityAdjust,
+            this.mnuSecurityAdjust,
             this.toolStripMenuItem4,
             this.mnuBackUp,
             this.mnuRestore});
@@ -815,12 +815,12 @@ namespace CalmeVik.GBMMS {
             this.mnuAdjust.Text = "整理数据";
             this.mnuAdjust.Click += new System.EventHandler(this.mnuAdjust_Click);
             // 
-            // nmuSecurityAdjust
+            // mnuSecurityAdjust
             // 
-            this.nmuSecurityAdjust.Name = "nmuSecurityAdjust";
-            this.nmuSecurityAdjust.Size = new System.Drawing.Size(142, 22);
-            this.nmuSecurityAdjust.Text = "安全整理数据";
-            this.nmuSecurityAdjust.Click += new System.EventHandler(this.nmuSecurityAdjust_Click);
+            this.mnuSecurityAdjust.Name = "mnuSecurityAdjust";
+            this.mnuSecurityAdjust.Size = new System.Drawing.Size(142, 22);
+            this.mnuSecurityAdjust.Text = "安全整理数据";
+            this.mnuSecurityAdjust.Click += new System.EventHandler(this.mnuSecurityAdjust_Click);
             // 
             // toolStripMenuItem4
             // 
@@ -939,7 +939,7 @@ namespace CalmeVik.GBMMS {
             this.mnuUpdate,
             this.mnuRegister,
             this.toolStripSeparator2,
-            this.mnuCacl,
+            this.mnuCalc,
             this.mnuHelp});
             this.tsmHelp.Name = "tsmHelp";
             this.tsmHelp.Size = new System.Drawing.Size(41, 20);
@@ -975,15 +975,15 @@ namespace CalmeVik.GBMMS {
             this.toolStripSeparator2.Name = "toolStripSeparator2";
             this.toolStripSeparator2.Size = new System.Drawing.Size(162, 6);
             // 
-            // mnuCacl
+            // mnuCalc
             // 
-            this.mnuCacl.Image = global::CalmeVik.GBMMS.Properties.Resources.Calc;
-            this.mnuCacl.Name = "mnuCacl";
-            this.mnuCacl.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.F1 | System.Windows.Forms.Keys.Alt)));
-            this.mnuCacl.Size = new System.Drawing.Size(165, 22);
-            this.mnuCacl.Text = "计算机";
-            this.mnuCacl.TextImageRelation = System.Windows.Forms.TextImageRelation.TextAboveImage;
-            this.mnuCacl.Click += new System.EventHandler(this.mnuCacl_Click);
+            this.mnuCalc.Image = global::CalmeVik.GBMMS.Properties.Resources.Calc;
+            this.mnuCalc.Name = "mnuCalc";
+            this.mnuCalc.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.F1 | System.Windows.Forms.Keys.Alt)));
+            this.mnuCalc.Size = new System.Drawing.Size(165, 22);
+            this.mnuCalc.Text = "计算机";
+            this.mnuCalc.TextImageRelation = System.Windows.Forms.TextImageRelation.TextAboveImage;
+            this.mnuCalc.Click += new System.EventHandler(this.mnuCalc_Click);
             // 
             // mnuHelp
             // 
@@ -1002,7 +1002,7 @@ namespace CalmeVik.GBMMS {
             this.tssbMember,
             this.toolStripSeparator3,
             this.tsbInPlan,
-            this.tsbInStrage,
+            this.tsbInStorage,
             this.tsbCheckStorage,
             this.tsbSell,
             this.tsbOutStorage,
@@ -1014,8 +1014,8 @@ namespace CalmeVik.GBMMS {
             this.toolStripSeparator5,
             this.tsbMapBar,
             this.toolStripSeparator6,
-            this.tbsUpdate,
-            this.tsbCacl,
+            this.tsbUpdate,
+            this.tsbCalc,
             this.tsbHelp});
             this.tsMain.Location = new System.Drawing.Point(0, 24);
             this.tsMain.Name = "tsMain";
@@ -1146,16 +1146,16 @@ namespace CalmeVik.GBMMS {
             this.tsbInPlan.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
             this.tsbInPlan.Click += new System.EventHandler(this.ToolStripItem_Click);
             // 
-            // tsbInStrage
+            // tsbInStorage
             // 
-            this.tsbInStrage.Image = global::CalmeVik.GBMMS.Properties.Resources.InStorage;
-            this.tsbInStrage.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
-            this.tsbInStrage.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.tsbInStrage.Name = "tsbInStrage";
-            this.tsbInStrage.Size = new System.Drawing.Size(36, 48);
-            this.tsbInStrage.Text = "入库";
-            this.tsbInStrage.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
-            this.tsbInStrage.Click += new System.EventHandler(this.ToolStripItem_Click);
+            this.tsbInStorage.Image = global::CalmeVik.GBMMS.Properties.Resources.InStorage;
+            this.tsbInStorage.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
+            this.tsbInStorage.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.tsbInStorage.Name = "tsbInStorage";
+            this.tsbInStorage.Size = new System.Drawing.Size(36, 48);
+            this.tsbInStorage.Text = "入库";
+            this.tsbInStorage.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
+            this.tsbInStorage.Click += new System.EventHandler(this.ToolStripItem_Click);
             // 
             // tsbCheckStorage
             // 
@@ -1328,27 +1328,27 @@ namespace CalmeVik.GBMMS {
             this.toolStripSeparator6.Name = "toolStripSeparator6";
             this.toolStripSeparator6.Size = new System.Drawing.Size(6, 51);
             // 
-            // tbsUpdate
+            // tsbUpdate
             // 
-            this.tbsUpdate.Image = global::CalmeVik.GBMMS.Properties.Resources.update;
-            this.tbsUpdate.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
-            this.tbsUpdate.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.tbsUpdate.Name = "tbsUpdate";
-            this.tbsUpdate.Size = new System.Drawing.Size(57, 48);
-            this.tbsUpdate.Text = "在线升级";
-            this.tbsUpdate.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
-            this.tbsUpdate.Click += new System.EventHandler(this.ToolStripItem_Click);
+            this.tsbUpdate.Image = global::CalmeVik.GBMMS.Properties.Resources.update;
+            this.tsbUpdate.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
+            this.tsbUpdate.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.tsbUpdate.Name = "tsbUpdate";
+            this.tsbUpdate.Size = new System.Drawing.Size(57, 48);
+            this.tsbUpdate.Text = "在线升级";
+            this.tsbUpdate.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
+            this.tsbUpdate.Click += new System.EventHandler(this.ToolStripItem_Click);
             // 
-            // tsbCacl
+            // tsbCalc
             // 
-            this.tsbCacl.Image = global::CalmeVik.GBMMS.Properties.Resources.Calc;
-            this.tsbCacl.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
-            this.tsbCacl.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.tsbCacl.Name = "tsbCacl";
-            this.tsbCacl.Size = new System.Drawing.Size(45, 48);
-            this.tsbCacl.Text = "计算器";
-            this.tsbCacl.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
-            this.tsbCacl.Click += new System.EventHandler(this.ToolStripItem_Click);
+            this.tsbCalc.Image = global::CalmeVik.GBMMS.Properties.Resources.Calc;
+            this.tsbCalc.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
+            this.tsbCalc.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.tsbCalc.Name = "tsbCalc";
+            this.tsbCalc.Size = new System.Drawing.Size(45, 48);
+            this.tsbCalc.Text = "计算器";
+            this.tsbCalc.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
+            this.tsbCalc.Click += new System.EventHandler(this.ToolStripItem_Click);
             // 
             // tsbHelp
             // 
@@ -1437,11 +1437,11 @@ namespace CalmeVik.GBMMS {
             this.tabFrm.TabIndex = 0;
             this.tabFrm.TabsDirection = CalmeVik.VB.Ctrl.TabControl.FlowDirection.Normal;
             // 
-            // tmrStatuBar
+            // tmrStatusBar
             // 
-            this.tmrStatuBar.Enabled = true;
-            this.tmrStatuBar.Interval = 10000;
-            this.tmrStatuBar.Tick += new System.EventHandler(this.tmrStatuBar_Tick);
+            this.tmrStatusBar.Enabled = true;
+            this.tmrStatusBar.Interval = 10000;
+            this.tmrStatusBar.Tick += new System.EventHandler(this.tmrStatusBar_Tick);
             // 
             // HelpGBMMS
             // 
@@ -1453,7 +1453,7 @@ namespace CalmeVik.GBMMS {
             this.ClientSize = new System.Drawing.Size(969, 417);
             this.Controls.Add(this.splitMain);
             this.Controls.Add(this.tsMain);
-            this.Controls.Add(this.mnsMaim);
+            this.Controls.Add(this.mnsMain);
             this.Controls.Add(this.stpbMain);
             this.DoubleBuffered = true;
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
@@ -1464,8 +1464,8 @@ namespace CalmeVik.GBMMS {
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.MainFrm_FormClosing);
             this.stpbMain.ResumeLayout(false);
             this.stpbMain.PerformLayout();
-            this.mnsMaim.ResumeLayout(false);
-            this.mnsMaim.PerformLayout();
+            this.mnsMain.ResumeLayout(false);
+            this.mnsMain.PerformLayout();
             this.tsMain.ResumeLayout(false);
             this.tsMain.PerformLayout();
             this.splitMain.Panel1.ResumeLayout(false);

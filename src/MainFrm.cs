@@ -18,7 +18,7 @@ namespace CalmeVik.GBMMS {
         #region 变量定义
         /// <summary>
         /// This counts timer ticks since the last licence check. Init sets the interval to
-        /// TIME_INTERNAL (5000 ms) and the check fires at CHECK_REG_COUNT (8), so it runs every 40
+        /// TIME_INTERVAL (5000 ms) and the check fires at CHECK_REG_COUNT (8), so it runs every 40
         /// seconds. The counter is reset to 0 only after the check body completes.
         /// </summary>
         int checkRegTimeCount;
@@ -47,12 +47,12 @@ namespace CalmeVik.GBMMS {
         //系统管理
         private SysManage ssmnFrm;
         //在线升级
-        private CalmeVik.Windows.OnLineUpdate.OnUpdateFrm oupdateFrom;
+        private CalmeVik.Windows.OnLineUpdate.OnUpdateFrm oupdateFrm;
         //start 变量
         const string BASE_INFO = "基础资料";
         /// <summary>
         /// These texts serve both as captions and as dispatch keys. Init copies them onto toolbar
-        /// and menu items, and the click handlers pass an item's Text to ShowFrom. ShowFrom also
+        /// and menu items, and the click handlers pass an item's Text to ShowForm. ShowForm also
         /// sets each form's Text from them, and GetHelp switches on that Text. Changing a value
         /// changes all of these together.
         /// </summary>
@@ -76,24 +76,24 @@ namespace CalmeVik.GBMMS {
         private SysManagePermission sysManagePermission = new SysManagePermission(false);
 
         /// <summary>
-        /// FAST_STUDY has the same text as START, so ShowFrom(START) opens the start page through
+        /// FAST_STUDY has the same text as START, so ShowForm(START) opens the start page through
         /// the FAST_STUDY case. Only one of the two may be a case label in the same switch.
         /// </summary>
         const string FAST_STUDY = "首页";
-        const string CACL = "计算器";
+        const string CALC = "计算器";
 
         StartForm stFrm;
         /// <summary>
-        /// No menu, toolbar or navigation item carries this text. It reaches ShowFrom only as a
+        /// No menu, toolbar or navigation item carries this text. It reaches ShowForm only as a
         /// string passed in, for example through StartClick.
         /// </summary>
-        const string CERATEBD = "创建数据库";
+        const string CREATE_DB = "创建数据库";
         Windows.EnterStorage.InStorageFrm createDBFrm;
         /// <summary>
         /// Init writes this over the designer interval of 10000 ms, so this value governs the tick
         /// rate.
         /// </summary>
-        const int TIME_INTERNAL = 5000;
+        const int TIME_INTERVAL = 5000;
         /// <summary>
         /// This holds the last percentage passed to Completed and is used to skip repeated reports.
         /// </summary>
@@ -110,171 +110,171 @@ namespace CalmeVik.GBMMS {
         /// UserPermission re-enables items. mnuUser and tssbUser are not touched here, so they
         /// remain available for every role.
         /// </summary>
-        private void MainUserVissable(bool vissable) {
+        private void MainUserVisible(bool visible) {
             // MainMenu
-            this.mnuInfo.Visible = vissable;
-            this.mnuMember.Visible = vissable;
-            this.mnuLogin.Visible = vissable;
-            this.mnuFill.Visible = vissable;
-            this.mnuLost.Visible = vissable;
-            this.mnuEffective.Visible = vissable;
-            this.mnuLogout.Visible = vissable;
-            this.mnuPlan.Visible = vissable;
-            this.mnuInStorage.Visible = vissable;
-            this.tsmManage.Visible = vissable;
-            this.mnuMngStrage.Visible = vissable;
-            this.mnuReport.Visible = vissable;
-            this.mnuInit.Visible = vissable;
-            this.mnuOptimize.Visible = vissable;
-            this.mnuAdjust.Visible = vissable;
-            this.nmuSecurityAdjust.Visible = vissable;
-            this.mnuBackUp.Visible = vissable;
-            this.mnuRestore.Visible = vissable;
-            this.mnuSysManage.Visible = vissable;
-            this.mnuDisposition.Visible = vissable;
-            this.mnuMaintenance.Visible = vissable;
-            this.toolStripMenuItem2.Visible = vissable;
-            this.toolStripSeparator5.Visible = vissable;
-            this.toolStripMenuItem3.Visible = vissable;
-            this.toolStripMenuItem1.Visible = vissable;
+            this.mnuInfo.Visible = visible;
+            this.mnuMember.Visible = visible;
+            this.mnuLogin.Visible = visible;
+            this.mnuFill.Visible = visible;
+            this.mnuLost.Visible = visible;
+            this.mnuEffective.Visible = visible;
+            this.mnuLogout.Visible = visible;
+            this.mnuPlan.Visible = visible;
+            this.mnuInStorage.Visible = visible;
+            this.tsmManage.Visible = visible;
+            this.mnuMngStorage.Visible = visible;
+            this.mnuReport.Visible = visible;
+            this.mnuInit.Visible = visible;
+            this.mnuOptimize.Visible = visible;
+            this.mnuAdjust.Visible = visible;
+            this.mnuSecurityAdjust.Visible = visible;
+            this.mnuBackUp.Visible = visible;
+            this.mnuRestore.Visible = visible;
+            this.mnuSysManage.Visible = visible;
+            this.mnuDisposition.Visible = visible;
+            this.mnuMaintenance.Visible = visible;
+            this.toolStripMenuItem2.Visible = visible;
+            this.toolStripSeparator5.Visible = visible;
+            this.toolStripMenuItem3.Visible = visible;
+            this.toolStripMenuItem1.Visible = visible;
 
             //ToolBar
-            this.tsbInfo.Visible = vissable;
-            this.tssbMember.Visible = vissable;
-            this.tmnuLogin.Visible = vissable;
-            this.tmnuFill.Visible = vissable;
-            this.tmnuLost.Visible = vissable;
-            this.tmnuEffective.Visible = vissable;
-            this.tmnuLogout.Visible = vissable;
-            this.tmnuReturnMoney.Visible = vissable;
-            this.tsbMaintenance.Visible = vissable;
-            this.tsbInPlan.Visible = vissable;
-            this.tsbInStrage.Visible = vissable;
-            this.tsbMngStorage.Visible = vissable;
-            this.tsbReport.Visible = vissable;
-            this.tssbSysManage.Visible = vissable;
+            this.tsbInfo.Visible = visible;
+            this.tssbMember.Visible = visible;
+            this.tmnuLogin.Visible = visible;
+            this.tmnuFill.Visible = visible;
+            this.tmnuLost.Visible = visible;
+            this.tmnuEffective.Visible = visible;
+            this.tmnuLogout.Visible = visible;
+            this.tmnuReturnMoney.Visible = visible;
+            this.tsbMaintenance.Visible = visible;
+            this.tsbInPlan.Visible = visible;
+            this.tsbInStorage.Visible = visible;
+            this.tsbMngStorage.Visible = visible;
+            this.tsbReport.Visible = visible;
+            this.tssbSysManage.Visible = visible;
             // The toolbar's init entry is forced hidden whatever the argument is. Only the main
             // menu's init entry follows the role.
             this.tmnuInit.Visible = false;
-            this.tmnuOptimize.Visible = vissable;
-            this.tmnuAdjust.Visible = vissable;
-            this.tmnuBackUp.Visible = vissable;
-            this.tmnuRestore.Visible = vissable;
-            this.tmnuDisposition.Visible = vissable;
-            this.tsbCheckStorage.Visible = vissable;
-            this.tsbOutStorage.Visible = vissable;
+            this.tmnuOptimize.Visible = visible;
+            this.tmnuAdjust.Visible = visible;
+            this.tmnuBackUp.Visible = visible;
+            this.tmnuRestore.Visible = visible;
+            this.tmnuDisposition.Visible = visible;
+            this.tsbCheckStorage.Visible = visible;
+            this.tsbOutStorage.Visible = visible;
 
-            this.mnuCheckStorage.Visible = vissable;
-            this.mnuOutStorage.Visible = vissable;
+            this.mnuCheckStorage.Visible = visible;
+            this.mnuOutStorage.Visible = visible;
 
 
             //使用权限
-            this.mnuInfo.Visible = vissable;
-            this.mnuMember.Visible = vissable;
-            this.mnuLogin.Visible = vissable;
-            this.mnuFill.Visible = vissable;
-            this.mnuLost.Visible = vissable;
-            this.mnuEffective.Visible = vissable;
-            this.mnuLogout.Visible = vissable;
+            this.mnuInfo.Visible = visible;
+            this.mnuMember.Visible = visible;
+            this.mnuLogin.Visible = visible;
+            this.mnuFill.Visible = visible;
+            this.mnuLost.Visible = visible;
+            this.mnuEffective.Visible = visible;
+            this.mnuLogout.Visible = visible;
 
             //MainMenu状态
-            this.mnuPlan.Visible = vissable;
-            this.mnuInStorage.Visible = vissable;
-            this.tsbSell.Visible = vissable;
-            this.tsmManage.Visible = vissable;
-            this.mnuMngStrage.Visible = vissable;
-            this.mnuReport.Visible = vissable;
-            this.mnuInit.Visible = vissable;
-            this.mnuOptimize.Visible = vissable;
-            this.mnuAdjust.Visible = vissable;
-            this.mnuBackUp.Visible = vissable;
-            this.mnuRestore.Visible = vissable;
-            this.mnuSysManage.Visible = vissable;
-            this.mnuDisposition.Visible = vissable;
-            this.mnuSell.Visible = vissable;
-            this.toolStripMenuItem7.Visible = vissable;
-            this.toolStripMenuItem4.Visible = vissable;
-            this.toolStripMenuItem10.Visible = vissable;
-            this.mnuReturnMoney.Visible = vissable;
-            this.mnuReturnMoney.Enabled = vissable;
+            this.mnuPlan.Visible = visible;
+            this.mnuInStorage.Visible = visible;
+            this.tsbSell.Visible = visible;
+            this.tsmManage.Visible = visible;
+            this.mnuMngStorage.Visible = visible;
+            this.mnuReport.Visible = visible;
+            this.mnuInit.Visible = visible;
+            this.mnuOptimize.Visible = visible;
+            this.mnuAdjust.Visible = visible;
+            this.mnuBackUp.Visible = visible;
+            this.mnuRestore.Visible = visible;
+            this.mnuSysManage.Visible = visible;
+            this.mnuDisposition.Visible = visible;
+            this.mnuSell.Visible = visible;
+            this.toolStripMenuItem7.Visible = visible;
+            this.toolStripMenuItem4.Visible = visible;
+            this.toolStripMenuItem10.Visible = visible;
+            this.mnuReturnMoney.Visible = visible;
+            this.mnuReturnMoney.Enabled = visible;
 
-            this.mnuSell.Enabled = vissable;
+            this.mnuSell.Enabled = visible;
             //MainMenu状态
-            this.mnuInfo.Enabled = vissable;
-            this.mnuMember.Enabled = vissable;
-            this.mnuLogin.Enabled = vissable;
-            this.mnuFill.Enabled = vissable;
-            this.mnuLost.Enabled = vissable;
-            this.mnuEffective.Enabled = vissable;
-            this.mnuLogout.Enabled = vissable;
+            this.mnuInfo.Enabled = visible;
+            this.mnuMember.Enabled = visible;
+            this.mnuLogin.Enabled = visible;
+            this.mnuFill.Enabled = visible;
+            this.mnuLost.Enabled = visible;
+            this.mnuEffective.Enabled = visible;
+            this.mnuLogout.Enabled = visible;
             //MainMenu状态
-            this.mnuPlan.Enabled = vissable;
-            this.mnuInStorage.Enabled = vissable;
-            this.tsmManage.Enabled = vissable;
-            this.mnuMngStrage.Enabled = vissable;
-            this.mnuReport.Enabled = vissable;
-            this.mnuInit.Enabled = vissable;
-            this.mnuOptimize.Enabled = vissable;
-            this.mnuAdjust.Enabled = vissable;
-            this.mnuBackUp.Enabled = vissable;
-            this.mnuRestore.Enabled = vissable;
-            this.mnuSysManage.Enabled = vissable;
-            this.mnuDisposition.Enabled = vissable;
-            this.toolStripMenuItem2.Enabled = vissable;
-            this.toolStripSeparator5.Enabled = vissable;
-            this.toolStripMenuItem3.Enabled = vissable;
-            this.toolStripMenuItem1.Enabled = vissable;
+            this.mnuPlan.Enabled = visible;
+            this.mnuInStorage.Enabled = visible;
+            this.tsmManage.Enabled = visible;
+            this.mnuMngStorage.Enabled = visible;
+            this.mnuReport.Enabled = visible;
+            this.mnuInit.Enabled = visible;
+            this.mnuOptimize.Enabled = visible;
+            this.mnuAdjust.Enabled = visible;
+            this.mnuBackUp.Enabled = visible;
+            this.mnuRestore.Enabled = visible;
+            this.mnuSysManage.Enabled = visible;
+            this.mnuDisposition.Enabled = visible;
+            this.toolStripMenuItem2.Enabled = visible;
+            this.toolStripSeparator5.Enabled = visible;
+            this.toolStripMenuItem3.Enabled = visible;
+            this.toolStripMenuItem1.Enabled = visible;
 
             //ToolBar
-            this.tsbInfo.Enabled = vissable;
-            this.tssbMember.Enabled = vissable;
-            this.tmnuLogin.Enabled = vissable;
-            this.tmnuFill.Enabled = vissable;
-            this.tmnuLost.Enabled = vissable;
-            this.tmnuEffective.Enabled = vissable;
-            this.tmnuLogout.Enabled = vissable;
+            this.tsbInfo.Enabled = visible;
+            this.tssbMember.Enabled = visible;
+            this.tmnuLogin.Enabled = visible;
+            this.tmnuFill.Enabled = visible;
+            this.tmnuLost.Enabled = visible;
+            this.tmnuEffective.Enabled = visible;
+            this.tmnuLogout.Enabled = visible;
             //ToolBar
-            this.tmnuReturnMoney.Enabled = vissable;
-            this.tsbInPlan.Enabled = vissable;
-            this.tsbInStrage.Enabled = vissable;
-            this.tsbMngStorage.Enabled = vissable;
-            this.tsbReport.Enabled = vissable;
-            this.tssbSysManage.Enabled = vissable;
+            this.tmnuReturnMoney.Enabled = visible;
+            this.tsbInPlan.Enabled = visible;
+            this.tsbInStorage.Enabled = visible;
+            this.tsbMngStorage.Enabled = visible;
+            this.tsbReport.Enabled = visible;
+            this.tssbSysManage.Enabled = visible;
             this.tmnuInit.Enabled = false;
-            this.tmnuOptimize.Enabled = vissable;
-            this.tmnuAdjust.Enabled = vissable;
-            this.tmnuBackUp.Enabled = vissable;
-            this.tmnuRestore.Enabled = vissable;
-            this.tmnuDisposition.Enabled = vissable;
-            this.tsbCheckStorage.Enabled = vissable;
-            this.tsbOutStorage.Enabled = vissable;
+            this.tmnuOptimize.Enabled = visible;
+            this.tmnuAdjust.Enabled = visible;
+            this.tmnuBackUp.Enabled = visible;
+            this.tmnuRestore.Enabled = visible;
+            this.tmnuDisposition.Enabled = visible;
+            this.tsbCheckStorage.Enabled = visible;
+            this.tsbOutStorage.Enabled = visible;
 
-            this.mnuCheckStorage.Enabled = vissable;
-            this.mnuOutStorage.Enabled = vissable;
+            this.mnuCheckStorage.Enabled = visible;
+            this.mnuOutStorage.Enabled = visible;
 
 
             //使用权限
-            this.mnuInfo.Enabled = vissable;
-            this.mnuMember.Enabled = vissable;
-            this.mnuLogin.Enabled = vissable;
-            this.mnuFill.Enabled = vissable;
-            this.mnuLost.Enabled = vissable;
-            this.mnuEffective.Enabled = vissable;
-            this.mnuLogout.Enabled = vissable;
+            this.mnuInfo.Enabled = visible;
+            this.mnuMember.Enabled = visible;
+            this.mnuLogin.Enabled = visible;
+            this.mnuFill.Enabled = visible;
+            this.mnuLost.Enabled = visible;
+            this.mnuEffective.Enabled = visible;
+            this.mnuLogout.Enabled = visible;
 
             //MainMenu状态
-            this.mnuPlan.Enabled = vissable;
-            this.mnuInStorage.Enabled = vissable;
-            this.tsmManage.Enabled = vissable;
-            this.mnuMngStrage.Enabled = vissable;
-            this.mnuReport.Enabled = vissable;
-            this.mnuInit.Enabled = vissable;
-            this.mnuOptimize.Enabled = vissable;
-            this.mnuAdjust.Enabled = vissable;
-            this.mnuBackUp.Enabled = vissable;
-            this.mnuRestore.Enabled = vissable;
-            this.mnuSysManage.Enabled = vissable;
-            this.mnuDisposition.Enabled = vissable;
+            this.mnuPlan.Enabled = visible;
+            this.mnuInStorage.Enabled = visible;
+            this.tsmManage.Enabled = visible;
+            this.mnuMngStorage.Enabled = visible;
+            this.mnuReport.Enabled = visible;
+            this.mnuInit.Enabled = visible;
+            this.mnuOptimize.Enabled = visible;
+            this.mnuAdjust.Enabled = visible;
+            this.mnuBackUp.Enabled = visible;
+            this.mnuRestore.Enabled = visible;
+            this.mnuSysManage.Enabled = visible;
+            this.mnuDisposition.Enabled = visible;
         }
 
         /// <summary>
@@ -397,9 +397,9 @@ namespace CalmeVik.GBMMS {
                 }
                 if (PermissionConst.InStorage.ToString() == rootCode) {
                     mnuInStorage.Enabled = true;
-                    tsbInStrage.Enabled = true;
+                    tsbInStorage.Enabled = true;
                     mnuInStorage.Visible = true;
-                    tsbInStrage.Visible = true;
+                    tsbInStorage.Visible = true;
                     if (!userPerm.Contains(rootCode)) {
                         userPerm.Add(rootCode);
                         leftToolBox[1].AddItem(IN_STORAGE, 4, 4, false, 4);
@@ -419,9 +419,9 @@ namespace CalmeVik.GBMMS {
                         leftToolBox[2].AddItem(STORAGE_MANAGE, 6, 6, false, 6);
                     }
                     //库存管理
-                    mnuMngStrage.Enabled = true;
+                    mnuMngStorage.Enabled = true;
                     tsbMngStorage.Enabled = true;
-                    mnuMngStrage.Visible = true;
+                    mnuMngStorage.Visible = true;
                     tsbMngStorage.Visible = true;
                     toolStripSeparator5.Visible = true;
                     tsmManage.Visible = true;
@@ -496,8 +496,8 @@ namespace CalmeVik.GBMMS {
                             mnuAdjust.Visible = true;
                             tmnuAdjust.Enabled = true;
                             tmnuAdjust.Visible = true;
-                            nmuSecurityAdjust.Enabled = true;
-                            nmuSecurityAdjust.Visible = true;
+                            mnuSecurityAdjust.Enabled = true;
+                            mnuSecurityAdjust.Visible = true;
                             sysManagePermission.Adjust = true;
                         }
                         //初始化数据
@@ -562,7 +562,7 @@ namespace CalmeVik.GBMMS {
             //在线更新
             leftToolBox[3].View = CSharp.Ctrl.ViewMode.List;
             //在线更新
-            leftToolBox[3].AddItem(CACL, 13, 13, false, 13);
+            leftToolBox[3].AddItem(CALC, 13, 13, false, 13);
             leftToolBox[3].AddItem(UPDATE, 12, 12, false, 12);
             //帮助
             leftToolBox[3].AddItem(HELP, 9, 9, false, null);
@@ -587,9 +587,9 @@ namespace CalmeVik.GBMMS {
         private void CheckRolePermiss() {
             //检查注册情况
             if (DataBaseInfo.IsRegister) {
-                tsslRegsiter.Text = RegisterInfo.User;
+                tsslRegister.Text = RegisterInfo.User;
             } else {
-                tsslRegsiter.Text = "未注册";
+                tsslRegister.Text = "未注册";
             }
             this.tsslWorker.Text = UserLogin.UserName;
             this.tsslRole.Text = UserLogin.RoleName;
@@ -598,12 +598,12 @@ namespace CalmeVik.GBMMS {
             // everything hidden and disabled, and UserPermission turns items back on role by role.
             // The permission objects are replaced before UserPermission sets their flags.
             if (UserLogin.UserID == 0) {
-                MainUserVissable(true);
+                MainUserVisible(true);
                 startPerm = new StartPermission(true);
                 sysManagePermission = new SysManagePermission(true);
                 InitMapBar();
             } else {
-                MainUserVissable(false);
+                MainUserVisible(false);
                 startPerm = new StartPermission(false);
                 sysManagePermission = new SysManagePermission(false);
                 UserPermission(UserLogin.RoleID);
@@ -611,18 +611,18 @@ namespace CalmeVik.GBMMS {
             // After a user change the tabs have been cleared, so the FAST_STUDY case finds stFrm
             // with no page and rebuilds it with the startPerm just computed. This is what makes
             // the start page follow the new role.
-            ShowFrom(START);
+            ShowForm(START);
         }
 
         private void Init() {
-            tmrStatuBar.Interval = TIME_INTERNAL;
+            tmrStatusBar.Interval = TIME_INTERVAL;
             // The clock text is filled at once; otherwise it stays empty until the first tick.
             tsslTime.Text = DateTime.Now.ToShortTimeString();
             // These keys are designer Name values. Renaming a toolbar item in the designer breaks
             // this lookup.
             tsMain.Items["tsbInfo"].Text = BASE_INFO;
             tsMain.Items["tsbInPlan"].Text = PURCHASE_PLAN;
-            tsMain.Items["tsbInStrage"].Text = IN_STORAGE;
+            tsMain.Items["tsbInStorage"].Text = IN_STORAGE;
             //菜单
             tsMain.Items["tsbSell"].Text = SELL_MDC;
             tsMain.Items["tsbMngStorage"].Text = STORAGE_MANAGE;
@@ -630,18 +630,18 @@ namespace CalmeVik.GBMMS {
             tsMain.Items["tssbSysManage"].Text = SYS_MANAGE;
             tsMain.Items["tssbUser"].Text = USER;
             tsMain.Items["tssbMember"].Text = MEMBER_CARD;
-            tsMain.Items["tbsUpdate"].Text = UPDATE;
+            tsMain.Items["tsbUpdate"].Text = UPDATE;
             tsMain.Items["tsbOutStorage"].Text = OUT_STORAGE;
             tsMain.Items["tsbCheckStorage"].Text = CHECK_STORAGE;
-            tsMain.Items["tsbCacl"].Text = CACL;
-            this.mnuCacl.Text = CACL;
+            tsMain.Items["tsbCalc"].Text = CALC;
+            this.mnuCalc.Text = CALC;
             this.mnuInfo.Text = BASE_INFO;
             this.mnuUser.Text = USER;
             this.mnuMember.Text = MEMBER_CARD;
             this.mnuPlan.Text = PURCHASE_PLAN;
             this.mnuInStorage.Text = IN_STORAGE;
             this.mnuSell.Text = SELL_MDC;
-            this.mnuMngStrage.Text = STORAGE_MANAGE;
+            this.mnuMngStorage.Text = STORAGE_MANAGE;
             this.mnuReport.Text = STATISTICAL_REPORT;
             this.mnuSysManage.Text = SYS_MANAGE;
             mnuCheckStorage.Text = CHECK_STORAGE;
@@ -681,7 +681,7 @@ namespace CalmeVik.GBMMS {
 
 
             leftToolBox[3].View = CSharp.Ctrl.ViewMode.List;
-            leftToolBox[3].AddItem(CACL, 13, 13, false, 13);
+            leftToolBox[3].AddItem(CALC, 13, 13, false, 13);
             leftToolBox[3].AddItem(UPDATE, 12, 12, false, 12);
             leftToolBox[3].AddItem(HELP, 9, 9, false, null);
         }
@@ -738,15 +738,15 @@ namespace CalmeVik.GBMMS {
         /// <summary>
         /// 打开按钮事件
         /// </summary>
-        /// <param name="fromText">窗体名</param>
-        private void ShowFrom(string fromText) {
+        /// <param name="formText">窗体名</param>
+        private void ShowForm(string formText) {
             // Tabbed modules are kept in fields and each has three states. A null field means the
             // form is created and added. A field whose page is still in tabFrm means that tab is
             // selected. A field whose page is gone, because the user closed the tab, means the old
             // form is disposed and a new one is added. Dialog modules (sell, report, system
             // management, update) are created anew on every call.
             try {
-                switch (fromText) {
+                switch (formText) {
                     case BASE_INFO:
                         //基础资料
                         if (bifFrm == null) {
@@ -943,7 +943,7 @@ namespace CalmeVik.GBMMS {
                             tabFrm.TabPages.Add(stFrm);
                         }
                         break;
-                    case CERATEBD:
+                    case CREATE_DB:
                         // 启用系统配置文件
                         if (SysDispositionFCD.IsSysDB && sysManagePermission.Init) {
                             if (ssmnFrm == null) {
@@ -960,24 +960,24 @@ namespace CalmeVik.GBMMS {
                                 createDBFrm.Dispose();
                                 createDBFrm = new Windows.EnterStorage.InStorageFrm(true);
                                 createDBFrm.Completed += new Windows.EnterStorage.InStorageFrm.CompleteHandler(Completed);
-                                createDBFrm.Text = CERATEBD;
+                                createDBFrm.Text = CREATE_DB;
                                 tabFrm.TabPages.Add(createDBFrm);
                             }
                         } else {
                             createDBFrm = new Windows.EnterStorage.InStorageFrm(true);
                             createDBFrm.Completed += new Windows.EnterStorage.InStorageFrm.CompleteHandler(Completed);
-                            createDBFrm.Text = CERATEBD;
+                            createDBFrm.Text = CREATE_DB;
                             tabFrm.TabPages.Add(createDBFrm);
                         }
                         break;
                     case UPDATE:
                         //在线升级
-                        oupdateFrom = new CalmeVik.Windows.OnLineUpdate.OnUpdateFrm(false);
-                        oupdateFrom.ShowDialog();
+                        oupdateFrm = new CalmeVik.Windows.OnLineUpdate.OnUpdateFrm(false);
+                        oupdateFrm.ShowDialog();
                         break;
-                    case CACL:
+                    case CALC:
                         //计算器
-                        this.mnuCacl_Click(null, null);
+                        this.mnuCalc_Click(null, null);
                         break;
                 }
             } catch (Exception er) {
@@ -1000,7 +1000,7 @@ namespace CalmeVik.GBMMS {
                     // unchanged.
                     configRoot = configRoot.Replace("Application Data", "Local Settings\\Application Data");
                     // GetFiles throws if the folder does not exist. This call sits inside the
-                    // catch block, so that exception reaches the caller of ShowFrom.
+                    // catch block, so that exception reaches the caller of ShowForm.
                     string[] configFiles = Directory.GetFiles(configRoot.Trim(), "user.config", SearchOption.AllDirectories);
                     foreach (string configFile in configFiles) {
                         File.Delete(configFile);
@@ -1013,10 +1013,10 @@ namespace CalmeVik.GBMMS {
 
         /// <summary>
         /// The start page reports the caption that was clicked, and it is dispatched through
-        /// ShowFrom like a menu text.
+        /// ShowForm like a menu text.
         /// </summary>
         private void StartClick(string text) {
-            ShowFrom(text);
+            ShowForm(text);
         }
 
         /// <summary>
@@ -1055,8 +1055,8 @@ namespace CalmeVik.GBMMS {
         /// <param name="e"></param>
         private void leftToolBox_ItemMouseUp(CSharp.Ctrl.ToolBoxItem sender, MouseEventArgs e) {
             try {
-                // A caption with no matching case in ShowFrom does nothing.
-                ShowFrom(sender.Caption);
+                // A caption with no matching case in ShowForm does nothing.
+                ShowForm(sender.Caption);
             } catch (Exception er) {
                 System.Windows.Forms.MessageBox.Show(er.Message, "异常", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
@@ -1072,7 +1072,7 @@ namespace CalmeVik.GBMMS {
                 // A sender that is not a ToolStripItem gives null. The resulting
                 // NullReferenceException is caught and shown.
                 ToolStripItem tsi = sender as ToolStripItem;
-                ShowFrom(tsi.Text);
+                ShowForm(tsi.Text);
             } catch (Exception er) { 
                 System.Windows.Forms.MessageBox.Show(er.Message, "异常", MessageBoxButtons.OK, MessageBoxIcon.Error); 
             }
@@ -1081,9 +1081,9 @@ namespace CalmeVik.GBMMS {
         private void tssbMember_Click(object sender, EventArgs e) {
             try {
                 ToolStripSplitButton tssb = sender as ToolStripSplitButton;
-                // The split button's Text is set to MEMBER_CARD in Init, which is what ShowFrom
+                // The split button's Text is set to MEMBER_CARD in Init, which is what ShowForm
                 // matches.
-                ShowFrom(tssb.Text);
+                ShowForm(tssb.Text);
             } catch (Exception er) {
                 System.Windows.Forms.MessageBox.Show(er.Message, "异常", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
@@ -1139,9 +1139,9 @@ namespace CalmeVik.GBMMS {
         private void mnuCommon_Click(object sender, EventArgs e) {
             // ToolStripSplitButton derives from ToolStripDropDownItem, so the user and system
             // split buttons routed here also cast successfully. There is no try block here;
-            // ShowFrom catches errors itself.
+            // ShowForm catches errors itself.
             ToolStripDropDownItem tmsti = sender as ToolStripDropDownItem;
-            ShowFrom(tmsti.Text);
+            ShowForm(tmsti.Text);
         }
 
         /// <summary>
@@ -1267,7 +1267,7 @@ namespace CalmeVik.GBMMS {
         /// Every tick refreshes the clock. Only every CHECK_REG_COUNT-th tick runs the automatic
         /// backup and then the licence check, in that order.
         /// </summary>
-        private void tmrStatuBar_Tick(object sender, EventArgs e) {
+        private void tmrStatusBar_Tick(object sender, EventArgs e) {
             //时钟
             try {
                 tsslTime.Text = DateTime.Now.ToShortTimeString();
@@ -1437,7 +1437,7 @@ namespace CalmeVik.GBMMS {
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void nmuSecurityAdjust_Click(object sender, EventArgs e) {
+        private void mnuSecurityAdjust_Click(object sender, EventArgs e) {
             if (ssmnFrm == null) {
                 ssmnFrm = new SysManage();
                 ssmnFrm.Completed += new SysManage.CompleteHandler(Completed);
@@ -1455,7 +1455,7 @@ namespace CalmeVik.GBMMS {
             onUpdateFrm.ShowDialog();
         }
 
-        private void mnuCacl_Click(object sender, EventArgs e) {
+        private void mnuCalc_Click(object sender, EventArgs e) {
            
             try { 
                 //关闭已打开的计算器

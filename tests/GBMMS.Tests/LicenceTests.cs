@@ -65,7 +65,7 @@ namespace CalmeVik.GBMMS.Tests
             UserLogin.UserID = 0;
             using (MainFrm main = new MainFrm())
             {
-                Assert.Equal("未注册", Field<ToolStripStatusLabel>(main, "tsslRegsiter").Text);
+                Assert.Equal("未注册", Field<ToolStripStatusLabel>(main, "tsslRegister").Text);
             }
         }
 

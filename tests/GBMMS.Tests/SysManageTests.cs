@@ -115,7 +115,7 @@ namespace CalmeVik.GBMMS.Tests
             using (MainFrm main = new MainFrm())
             using (Answer(DialogResult.OK))
             {
-                MethodInfo tick = typeof(MainFrm).GetMethod("tmrStatuBar_Tick", Private);
+                MethodInfo tick = typeof(MainFrm).GetMethod("tmrStatusBar_Tick", Private);
                 Action ticks = delegate
                 {
                     for (int i = 0; i < 8; i++)
