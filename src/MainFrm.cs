@@ -854,7 +854,7 @@ namespace CalmeVik.GBMMS {
                         // lets a user switch made inside it reset the main window.
                         sellFrm = new CalmeVik.GBMMS.Windows.POS.SellMedicine();
                         sellFrm.UserChange += new Windows.POS.SellMedicine.ChangeUserHandler(UserChange);
-                        sellFrm.Text = "零售";
+                        sellFrm.Text = SELL_MDC;
                         sellFrm.ShowDialog();
                         // This repaints the main window once the modal sale window has closed.
                         this.Invalidate();
@@ -1376,8 +1376,7 @@ namespace CalmeVik.GBMMS {
             // Escape anywhere in the window, including inside an open tab, ends the application.
             // Application.Exit still raises FormClosing, so the registered-user confirmation
             // applies.
-            Keys k = keyData;
-            switch (k) {
+            switch (keyData) {
                 case Keys.Escape:   //Esc退出
                     Application.Exit();
                     return true;
