@@ -107,7 +107,7 @@ namespace CalmeVik.GBMMS
             this.lsvInfo.BackColor = GBMMSColor.Info;
             // Login popups appear only when IsLoginMsg is set; the timer then fires them 2000 ms
             // later.
-            tmrMsgInfo.Enabled = Settings.Default.IsLoginMsg; ;
+            tmrMsgInfo.Enabled = Settings.Default.IsLoginMsg;
 
             //获得显示方式
             this.splcStart.Panel1Collapsed = !Settings.Default.UserMapBar;
@@ -160,9 +160,8 @@ namespace CalmeVik.GBMMS
             this.lsvInfo.HeaderStyle = ColumnHeaderStyle.None;
             this.lsvInfo.View = (View)Settings.Default.MsgView;
 
-            ListViewGroup chsGroup = new ListViewGroup("药品");
-            ListViewGroup chmGroup = new ListViewGroup("中药");
-            ListViewItem listViewItem = new ListViewItem();
+            ListViewGroup mdcGroup = new ListViewGroup("药品");
+            ListViewGroup chsGroup = new ListViewGroup("中药");
             // Items, columns and groups are cleared so that a reload does not duplicate them.
             lsvInfo.Items.Clear();
             lsvInfo.GridLines = true;
@@ -171,8 +170,8 @@ namespace CalmeVik.GBMMS
             this.lsvInfo.Columns.Add("类别", 80);
             this.lsvInfo.Columns.Add("提示", 120);
             this.lsvInfo.Columns.Add("数量", 40);
-            this.lsvInfo.Groups.Add(chsGroup);
-            this.lsvInfo.Groups.Add(chmGroup); //两条分组线
+            this.lsvInfo.Groups.Add(mdcGroup);
+            this.lsvInfo.Groups.Add(chsGroup); //两条分组线
             string effectDate,unSelledDate;
             DataTable dtMdc;
             IsHaveMsgInfo = -1;
@@ -202,35 +201,35 @@ namespace CalmeVik.GBMMS
                                 // received, 4 shortage, 5 price, 6 stopped, 7 slow-selling.
                                 // Reordering either image list means changing these numbers.
                                 case "XLittleMdc":
-                                    AddListItem(chsGroup, "XLittleMdc", LITTL_MDC, val, 4);
+                                    AddListItem(mdcGroup, "XLittleMdc", LITTL_MDC, val, 4);
                                     IsHaveMsgInfo = 1;
                                     break;
                                 case "XNotInStorage":
-                                    AddListItem(chsGroup, "XNotInStorage", NOT_INSTORAGE, val, 3);
+                                    AddListItem(mdcGroup, "XNotInStorage", NOT_INSTORAGE, val, 3);
                                     IsHaveMsgInfo = 2;
                                     break;
                                 case "XNoPrice":
-                                    AddListItem(chsGroup, "XNoPrice", NOPRICE, val, 5);
+                                    AddListItem(mdcGroup, "XNoPrice", NOPRICE, val, 5);
                                     IsHaveMsgInfo = 3;
                                     break;
                                 case "XNoMinStorage":
-                                    AddListItem(chsGroup, "XNoMinStorage", NOMINSTORAGE, val, 2);
+                                    AddListItem(mdcGroup, "XNoMinStorage", NOMINSTORAGE, val, 2);
                                     IsHaveMsgInfo = 4;
                                     break;
                                 case "XEffecting":
-                                    AddListItem(chsGroup, "XEffecting", EFFECTING, val, 1);
+                                    AddListItem(mdcGroup, "XEffecting", EFFECTING, val, 1);
                                     IsHaveMsgInfo = 5;
                                     break;
                                 case "XEffected":
-                                    AddListItem(chsGroup, "XEffected", EFFECTED, val, 0);
+                                    AddListItem(mdcGroup, "XEffected", EFFECTED, val, 0);
                                     IsHaveMsgInfo = 6;
                                     break;
                                 case "XStop":
-                                    AddListItem(chsGroup, "XStop", MDCSTOP, val, 6);
+                                    AddListItem(mdcGroup, "XStop", MDCSTOP, val, 6);
                                     IsHaveMsgInfo = 7;
                                     break;
                                 case "XUnSelled":
-                                    AddListItem(chsGroup, "XUnSelled", UNSELLED, val, 7);
+                                    AddListItem(mdcGroup, "XUnSelled", UNSELLED, val, 7);
                                     IsHaveMsgInfo = 8;
                                     break;
                             }
@@ -238,52 +237,50 @@ namespace CalmeVik.GBMMS
                     }
                     // lsvInfo_Click looks for this name, so it must keep its X or Z prefix and
                     // contain "Detail".
-                    AddListFoot(chsGroup, "XDetail");
+                    AddListFoot(mdcGroup, "XDetail");
                 }
             }
+            // The Chinese section runs whether or not the Western one ran; only MedicineChinese
+            // decides.
+            if (SysDispositionFCD.MedicineChinese)
+            {
+                dtMdc = storageManageFCD.GetMdcChsMsgInfo();
+                if (dtMdc.Rows.Count > 0)
                 {
-                    // This block runs whether or not the Western section ran; only MedicineChinese
-                    // decides.
-                    if (SysDispositionFCD.MedicineChinese)
+                    DataRow dr = dtMdc.Rows[0];
+                    foreach (DataColumn dc in dtMdc.Columns)
                     {
-                        dtMdc = storageManageFCD.GetMdcChsMsgInfo();
-                        if (dtMdc.Rows.Count > 0)
+                        string val = dr[dc.ColumnName].ToString();
+                        if (!val.Equals("0"))
                         {
-                            DataRow dr = dtMdc.Rows[0];
-                            foreach (DataColumn dc in dtMdc.Columns)
+                            switch (dc.ColumnName)
                             {
-                                string val = dr[dc.ColumnName].ToString();
-                                if (!val.Equals("0"))
-                                {
-                                    switch (dc.ColumnName)
-                                    {
-                                        case "ZLittleMdc":
-                                            AddListItem(chmGroup, "ZLittleMdc", LITTL_MDC, val, 4);
-                                            IsHaveChsMsgInfo=-1;
-                                            break;
-                                        case "ZNotInStorage":
-                                            AddListItem(chmGroup, "ZNotInStorage", NOT_INSTORAGE, val, 3);
-                                            IsHaveChsMsgInfo = -2;
-                                            break;
-                                        case "ZNoPrice":
-                                            AddListItem(chmGroup, "ZNoPrice", NOPRICE, val, 5);
-                                            IsHaveChsMsgInfo = -3;
-                                            break;
-                                        case "ZNoMinStorage":
-                                            AddListItem(chmGroup, "ZNoMinStorage", NOMINSTORAGE, val, 2);
-                                            IsHaveChsMsgInfo = -4;
-                                            break;
-                                        case "ZStop":
-                                            AddListItem(chmGroup, "ZStop", MDCSTOP, val, 6);
-                                            IsHaveChsMsgInfo = -5;
-                                            break;
-                                    }
-                                }
+                                case "ZLittleMdc":
+                                    AddListItem(chsGroup, "ZLittleMdc", LITTL_MDC, val, 4);
+                                    IsHaveChsMsgInfo=-1;
+                                    break;
+                                case "ZNotInStorage":
+                                    AddListItem(chsGroup, "ZNotInStorage", NOT_INSTORAGE, val, 3);
+                                    IsHaveChsMsgInfo = -2;
+                                    break;
+                                case "ZNoPrice":
+                                    AddListItem(chsGroup, "ZNoPrice", NOPRICE, val, 5);
+                                    IsHaveChsMsgInfo = -3;
+                                    break;
+                                case "ZNoMinStorage":
+                                    AddListItem(chsGroup, "ZNoMinStorage", NOMINSTORAGE, val, 2);
+                                    IsHaveChsMsgInfo = -4;
+                                    break;
+                                case "ZStop":
+                                    AddListItem(chsGroup, "ZStop", MDCSTOP, val, 6);
+                                    IsHaveChsMsgInfo = -5;
+                                    break;
                             }
-                            AddListFoot(chmGroup, "ZDetail");
                         }
                     }
+                    AddListFoot(chsGroup, "ZDetail");
                 }
+            }
         }
 
         /// <summary>
@@ -371,8 +368,7 @@ namespace CalmeVik.GBMMS
         /// </summary>
         private void MidFormControl(Control contrl)
         {
-            Point location;
-            location = new Point();
+            Point location = new Point();
 
             if (this.Height > contrl.Height)
             {
@@ -499,33 +495,33 @@ namespace CalmeVik.GBMMS
             GetLines();
 
             //计算边距
-            int pKW = this.btnCheckStorage.Width * 2 + this.btnMngStorage.Width + this.btnInPlan.Width * 2 + left;
-            int pKH = this.btnEnterStorage.Height * 2 + this.btnMngStorage.Height + this.btnOutStorage.Height * 2 + top;
+            int boxWidth = this.btnCheckStorage.Width * 2 + this.btnMngStorage.Width + this.btnInPlan.Width * 2 + left;
+            int boxHeight = this.btnEnterStorage.Height * 2 + this.btnMngStorage.Height + this.btnOutStorage.Height * 2 + top;
 
-            if (content.Width > pKW)
+            if (content.Width > boxWidth)
             {
-                pKW = content.Width;
+                boxWidth = content.Width;
             }
-            if (content.Height > pKH)
+            if (content.Height > boxHeight)
             {
-                pKH = content.Height;
+                boxHeight = content.Height;
             }
 
             int top_Line = top + this.btnEnterStorage.Height / 2;
-            int cent_Line = top + (pKH - top - this.btnMngStorage.Height) / 2;
-            int bottom_Line = pKH - this.btnOutStorage.Height * 3 / 2;
+            int cent_Line = top + (boxHeight - top - this.btnMngStorage.Height) / 2;
+            int bottom_Line = boxHeight - this.btnOutStorage.Height * 3 / 2;
 
             this.lblUser.Location = new Point(left + this.lblUser.Width / 2, top_Line);
             this.btnCheckStorage.Location = new Point(left + this.btnCheckStorage.Width / 2, cent_Line);
 
-            int pC = left + (pKW - left - this.btnMngStorage.Width) / 2;
+            int centerLeft = left + (boxWidth - left - this.btnMngStorage.Width) / 2;
 
-            this.btnMngStorage.Location = new Point(pC, cent_Line);
-            this.lnkCreateDB.Location = new Point(pC, top_Line + (this.btnEnterStorage.Height - this.lnkCreateDB.Height) / 2);
-            this.btnEnterStorage.Location = new Point(pC + this.btnMngStorage.Width - this.btnEnterStorage.Width, top_Line);
-            this.btnInPlan.Location = new Point(pKW - this.btnInPlan.Width * 3 / 2, cent_Line);
-            this.btnSell.Location = new Point(pC, bottom_Line);
-            this.btnOutStorage.Location = new Point(pC + this.btnMngStorage.Width - this.btnOutStorage.Width, bottom_Line);
+            this.btnMngStorage.Location = new Point(centerLeft, cent_Line);
+            this.lnkCreateDB.Location = new Point(centerLeft, top_Line + (this.btnEnterStorage.Height - this.lnkCreateDB.Height) / 2);
+            this.btnEnterStorage.Location = new Point(centerLeft + this.btnMngStorage.Width - this.btnEnterStorage.Width, top_Line);
+            this.btnInPlan.Location = new Point(boxWidth - this.btnInPlan.Width * 3 / 2, cent_Line);
+            this.btnSell.Location = new Point(centerLeft, bottom_Line);
+            this.btnOutStorage.Location = new Point(centerLeft + this.btnMngStorage.Width - this.btnOutStorage.Width, bottom_Line);
         }
 
         private void pnlMap_Resize(object sender, EventArgs e)
