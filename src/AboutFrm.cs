@@ -26,8 +26,8 @@ namespace CalmeVik.GBMMS
         private System.Windows.Forms.Label lblRegisterUser;
         private System.Windows.Forms.Label lblPhone;
         private System.Windows.Forms.Label lblRegisterDrugstore;
-        private System.Windows.Forms.Label lblResgiserAddress;
-        private System.Windows.Forms.Label lblResgiserMailCode;
+        private System.Windows.Forms.Label lblRegisterAddress;
+        private System.Windows.Forms.Label lblRegisterMailCode;
         private System.Windows.Forms.TextBox txtRegisterDrugstore;
         private System.Windows.Forms.TextBox txtRegisterAddress;
         private System.Windows.Forms.MaskedTextBox txtRegisterMailCode;
@@ -85,8 +85,8 @@ namespace CalmeVik.GBMMS
             this.lblRegisterUser = new System.Windows.Forms.Label();
             this.lblPhone = new System.Windows.Forms.Label();
             this.lblRegisterDrugstore = new System.Windows.Forms.Label();
-            this.lblResgiserAddress = new System.Windows.Forms.Label();
-            this.lblResgiserMailCode = new System.Windows.Forms.Label();
+            this.lblRegisterAddress = new System.Windows.Forms.Label();
+            this.lblRegisterMailCode = new System.Windows.Forms.Label();
             this.txtRegisterDrugstore = new System.Windows.Forms.TextBox();
             this.txtRegisterAddress = new System.Windows.Forms.TextBox();
             this.txtRegisterMailCode = new System.Windows.Forms.MaskedTextBox();
@@ -167,8 +167,8 @@ namespace CalmeVik.GBMMS
             this.gpbRegister.Controls.Add(this.lblRegisterUser);
             this.gpbRegister.Controls.Add(this.lblPhone);
             this.gpbRegister.Controls.Add(this.lblRegisterDrugstore);
-            this.gpbRegister.Controls.Add(this.lblResgiserAddress);
-            this.gpbRegister.Controls.Add(this.lblResgiserMailCode);
+            this.gpbRegister.Controls.Add(this.lblRegisterAddress);
+            this.gpbRegister.Controls.Add(this.lblRegisterMailCode);
             this.gpbRegister.Controls.Add(this.txtRegisterDrugstore);
             this.gpbRegister.Controls.Add(this.txtRegisterAddress);
             this.gpbRegister.Controls.Add(this.txtRegisterMailCode);
@@ -238,23 +238,23 @@ namespace CalmeVik.GBMMS
             this.lblRegisterDrugstore.TabIndex = 1;
             this.lblRegisterDrugstore.Text = "药店名称";
             // 
-            // lblResgiserAddress
+            // lblRegisterAddress
             // 
-            this.lblResgiserAddress.AutoSize = true;
-            this.lblResgiserAddress.Location = new System.Drawing.Point(18, 91);
-            this.lblResgiserAddress.Name = "lblResgiserAddress";
-            this.lblResgiserAddress.Size = new System.Drawing.Size(29, 12);
-            this.lblResgiserAddress.TabIndex = 2;
-            this.lblResgiserAddress.Text = "地址";
+            this.lblRegisterAddress.AutoSize = true;
+            this.lblRegisterAddress.Location = new System.Drawing.Point(18, 91);
+            this.lblRegisterAddress.Name = "lblRegisterAddress";
+            this.lblRegisterAddress.Size = new System.Drawing.Size(29, 12);
+            this.lblRegisterAddress.TabIndex = 2;
+            this.lblRegisterAddress.Text = "地址";
             // 
-            // lblResgiserMailCode
+            // lblRegisterMailCode
             // 
-            this.lblResgiserMailCode.AutoSize = true;
-            this.lblResgiserMailCode.Location = new System.Drawing.Point(18, 122);
-            this.lblResgiserMailCode.Name = "lblResgiserMailCode";
-            this.lblResgiserMailCode.Size = new System.Drawing.Size(29, 12);
-            this.lblResgiserMailCode.TabIndex = 3;
-            this.lblResgiserMailCode.Text = "邮编";
+            this.lblRegisterMailCode.AutoSize = true;
+            this.lblRegisterMailCode.Location = new System.Drawing.Point(18, 122);
+            this.lblRegisterMailCode.Name = "lblRegisterMailCode";
+            this.lblRegisterMailCode.Size = new System.Drawing.Size(29, 12);
+            this.lblRegisterMailCode.TabIndex = 3;
+            this.lblRegisterMailCode.Text = "邮编";
             // 
             // txtRegisterDrugstore
             // 
@@ -565,7 +565,7 @@ namespace CalmeVik.GBMMS
         /// <summary>
         /// 【点击此处】
         /// </summary>
-        private void lnkRegsiter_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        private void lnkRegister_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             try
             {
@@ -581,17 +581,17 @@ namespace CalmeVik.GBMMS
         /// <summary>
         /// 初始化状态信息
         /// </summary>
-        /// <param name="viss">授权信息显示状态</param>
-        private void InitState(bool viss)
+        /// <param name="visible">授权信息显示状态</param>
+        private void InitState(bool visible)
         {
-            lblGiveRight.Visible = viss;
-            lblMsg.Visible = viss;
+            lblGiveRight.Visible = visible;
+            lblMsg.Visible = visible;
             //供应商信息
-            lblEMail.Visible = viss;
-            lblMSN.Visible = viss;
-            gpbCalmeVik.Visible = viss;
+            lblEMail.Visible = visible;
+            lblMSN.Visible = visible;
+            gpbCalmeVik.Visible = visible;
 
-            gpbRegister.Visible = !viss;
+            gpbRegister.Visible = !visible;
         }
         /// <summary>
         /// 转化为中文状态

@@ -142,7 +142,7 @@ namespace CalmeVik.GBMMS
             // The path ends with a backslash, so WritePath can append file names to it directly.
             opSetupKey.SetValue("Path", path);
             opSetupKey.SetValue("Version", DataBaseInfo.Version);
-            opSetupKey.SetValue(("VersionType"), DataBaseInfo.GetVerType());
+            opSetupKey.SetValue("VersionType", DataBaseInfo.GetVerType());
             opSetupKey.SetValue("DBVersion", DataBaseInfo.DBVersion);
             opSetupKey.Flush();
             opSetupKey.Close();

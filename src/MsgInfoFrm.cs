@@ -17,9 +17,6 @@ namespace CalmeVik.GBMMS
         /// through it. It is created with the form, before the constructor body runs.
         /// </summary>
         Facade.StorageManageFCD storageManageFCD = new Facade.StorageManageFCD();
-        #endregion
-
-        #region 变量定义
 
         // 统一提示信息
         private const string MSG_INFO = "{0}： {1} 条记录";
